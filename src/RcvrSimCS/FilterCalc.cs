@@ -45,7 +45,7 @@ namespace Receiver_Simulator
         private FltEdit Astop;
         private FltEdit Return;
         private FltEdit VSWR;
-        private IntEdit Order;
+        private NumericalControls.IntEdit Order;
         private System.Windows.Forms.Label NBWLabel;
         private System.Windows.Forms.Label label1;
         protected System.Windows.Forms.Button OKBtn;
@@ -161,7 +161,7 @@ namespace Receiver_Simulator
         #region Helpers
         private void HelpBtn_Click(object sender, System.EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "FilterCalculator.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "FilterCalculator.htm");
         }
 
         private void Fripple_Leave(object sender, System.EventArgs e)

@@ -8,7 +8,6 @@ using NumericalControls;
 using Plot_Form;
 
 using static Receiver_Simulator.InputSignalForm;
-using static Synoro_Utilities.MyUt;
 using g = System.Drawing.Graphics;
 using bl = System.Drawing.Bitmap;
 using px = System.Drawing.Pen;

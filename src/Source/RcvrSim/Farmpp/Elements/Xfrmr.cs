@@ -3,8 +3,6 @@ using ComplexMath;
 using MyMath;
 using NumericalControls;
 using System.Xml.Serialization;
-using static Synoro_Utilities.MyUt;
-using MySignalProcessing = MoreComplexMath.MySignalProcessing;
 
 namespace Receiver_Simulator
 {
