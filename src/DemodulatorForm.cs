@@ -518,7 +518,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "DemodulatorDialog.htm");
+            Help.ShowHelp(this, Path.Combine(Application.StartupPath, "rcvrsim.chm"), "DemodulatorDialog.htm");
         }
 
         private void DiscRadioBtn_CheckedChanged(object sender, EventArgs e)

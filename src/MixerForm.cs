@@ -96,7 +96,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "MixerDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "MixerDialog.htm");
         }
 
         private void Update_Mixer(object sender, EventArgs e)

@@ -189,7 +189,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "AGCAttackSimulation.htm");
+            Help.ShowHelp(this, Path.Combine(Application.StartupPath, "rcvrsim.chm"), "AGCAttackSimulation.htm");
         }
     }
 }

@@ -120,7 +120,7 @@ namespace Receiver_Simulator {
         }
 
         private void HelpBtn_Click(object sender, EventArgs e) {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "LowpassDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "LowpassDialog.htm");
         }
 
         private void UpdateForm(Object sender, EventArgs e) {

@@ -441,7 +441,7 @@ namespace Receiver_Simulator
         #region Help Menu Events
         private void OpenHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm" , "ProgramSummary.htm");
+            Help.ShowHelp(this, Path.Combine(Application.StartupPath, "rcvrsim.chm"), "ProgramSummary.htm");
         }
 
         private void HelpAbout_Click(object sender, EventArgs e)

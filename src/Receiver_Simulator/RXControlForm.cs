@@ -105,7 +105,7 @@ namespace Receiver_Simulator {
         }
 
         private void HelpBtn_Click(object sender, System.EventArgs e) {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "FrontPanelDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "FrontPanelDialog.htm");
         }
 
         private void MinCntrlV_Leave(object sender, System.EventArgs e) {

@@ -174,7 +174,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-			Help.ShowHelp(this, Application.StartupPath + "\\" + "rcvrsim.chm", "SwitchDialog.htm");
+			Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "SwitchDialog.htm");
 		}
 		// **********************************************************************
 

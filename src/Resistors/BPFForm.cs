@@ -176,7 +176,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
             {
-            Help.ShowHelp(this, Application.StartupPath + @"\rcvrsim.chm", @"BandpassDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), @"BandpassDialog.htm");
             }
 
         void UpdateForm(object sender, EventArgs e)

@@ -277,7 +277,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, System.Windows.Forms.Application.StartupPath + @"\rcvrsim.chm"
+            Help.ShowHelp(this, System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "rcvrsim.chm")
                 , @"AttenuationCalculator.htm");
         }
 

@@ -56,7 +56,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + @"\rcvrsim.chm", "AmplifierDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "AmplifierDialog.htm");
         }
 
         private void Update_Amp(object sender, EventArgs e)

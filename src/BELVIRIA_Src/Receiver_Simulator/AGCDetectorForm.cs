@@ -191,7 +191,7 @@ namespace Receiver_Simulator
 
     private void HelpBtn_Click(object sender, EventArgs e)
     {
-      Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "AGCDetectorDialog.htm");
+      Help.ShowHelp(this, Path.Combine(Application.StartupPath, "rcvrsim.chm"), "AGCDetectorDialog.htm");
     }
 
     private void DetBtn_Click(object sender, EventArgs e)

@@ -934,7 +934,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Help.ShowHelp(this, Application.StartupPath + @"\rcvrsim.chm", "ModuleDefinitionDialog.htm");
+            System.Windows.Forms.Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "ModuleDefinitionDialog.htm");
         }
 
         #region Events

@@ -178,7 +178,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "AGCAmplifierDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "AGCAmplifierDialog.htm");
         }
 
         private void PointListBox_KeyDown(object sender, KeyEventArgs e)

@@ -185,7 +185,7 @@ namespace Receiver_Simulator
 
 		private void HelpBtn_Click(object sender, EventArgs e)
 		{
-			Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "HighpassDialog.htm");
+			Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "HighpassDialog.htm");
 		}
 
 		private void UpdateForm(object sender, EventArgs e)

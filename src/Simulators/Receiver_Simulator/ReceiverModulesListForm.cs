@@ -318,7 +318,7 @@ namespace Receiver_Simulator
         /// <param name="e"></param>
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + @"\rcvrsim.chm", "ReceiverModulesForm.htm");
+            Help.ShowHelp(this, Path.Combine(Application.StartupPath, "rcvrsim.chm"), "ReceiverModulesForm.htm");
         }
 
         /// <summary>

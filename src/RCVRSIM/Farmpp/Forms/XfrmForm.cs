@@ -54,7 +54,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, Application.StartupPath + "\\rcvrsim.chm", "TransformerDialog.htm");
+            Help.ShowHelp(this, System.IO.Path.Combine(Application.StartupPath, "rcvrsim.chm"), "TransformerDialog.htm");
         }
 
         private bool CheckForm()

@@ -180,7 +180,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            String HelpName = Application.StartupPath + "\\" + "rcvrsim.chm";
+            String HelpName = Path.Combine(Application.StartupPath, "rcvrsim.chm");
             Help.ShowHelp(this, HelpName, "InputSignalDialog.htm");
         } // HelpBtn_Click
 
