@@ -11,9 +11,9 @@ using System.Security.Policy;
 
 namespace Receiver_Simulator
 {
+    public enum plotsize { Full, Small, PostageStamp };
     public partial class ViewModulesForm : Form
     {
-        private enum plotsize { Full, Small, PostageStamp };
 
         private ModuleForm TheModule;
         public bool ValidDiagram { get { return IsValid; } }

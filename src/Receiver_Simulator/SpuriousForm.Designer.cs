@@ -1,0 +1,35 @@
+namespace Receiver_Simulator
+{
+    partial class SpuriousForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // SpuriousForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(629, 438);
+            this.Name = "SpuriousForm";
+            this.Text = "SpuriousForm";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
