@@ -467,6 +467,7 @@ namespace Receiver_Simulator
                 ZinEditBox.Value = zin;
                 NomDevEditBox.Value = dev;
                 PredetectBWEditBox.Value = predetbw;
+                NomVoutEditBox.Value = vout;
                 EntryMode = OldMode;
 
 

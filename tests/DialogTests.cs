@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Plot_Form;
 using Xunit;
+using static Receiver_Simulator.Tests.TestSupport;
 
 namespace Receiver_Simulator.Tests
 {
@@ -14,37 +15,18 @@ namespace Receiver_Simulator.Tests
     {
         // the header ReceiverModulesListForm and ModuleForm write above the rows
         const string Header = "Block Name\t  Gain (dB)\t    NF (dB)\t   IP2 (dBm)\t  IP3 (dBm)\tComp (dBm)\t       BW";
-        static readonly string[] Labels = { "Gain (dB)", "NF (dB)", "IP2 (dBm)", "IP3 (dBm)", "Comp (dBm)", "BW" };
-
-        // the cells of a row, each right aligned to the end of its header label
-        static string[] Cells(string header, string row)
-        {
-            return Labels.Select(label =>
-            {
-                int end = header.IndexOf(label) + label.Length;
-                Assert.True(row.Length == end || row[end] == ' ', label + " column out of line: " + row);
-                return row.Substring(0, end).Split(new[] { "  " }, StringSplitOptions.RemoveEmptyEntries).Last().Trim();
-            }).ToArray();
-        }
 
         // Shows the dialog and presses OK; a refusal's message is answered and the dialog left with Cancel
         static DialogResult PressOK(Form dialog, out int messages)
         {
             int n = 0, ticks = 0;
-            Timer press = new Timer { Interval = 100 };     // a timer doesn't tick again inside its own tick
-            Timer answer = new Timer { Interval = 100 };
-            press.Tick += (s, e) => { press.Stop(); ((Button)dialog.AcceptButton).PerformClick(); };
-            answer.Tick += (s, e) =>
+            DialogResult result = DialogResult.None;
+            Answering(f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f != dialog && f.Modal && !f.InvokeRequired) { n++; f.Close(); }
-                if (++ticks > 4 && dialog.Visible) ((Button)dialog.CancelButton).PerformClick();
-            };
-            press.Start();
-            answer.Start();
-            DialogResult result = dialog.ShowDialog();
-            press.Dispose();
-            answer.Dispose();
+                if (f != dialog) { n++; return DialogResult.Cancel; }
+                if (ticks++ == 0) f.BeginInvoke((Action)(() => ((Button)f.AcceptButton).PerformClick()));
+                return ticks > 8 ? DialogResult.Cancel : DialogResult.None;
+            }, () => result = dialog.ShowDialog());
             messages = n;
             return result;
         }

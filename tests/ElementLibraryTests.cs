@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Receiver_Simulator.Tests.TestSupport;
 
 namespace Receiver_Simulator.Tests
 {
@@ -12,9 +12,6 @@ namespace Receiver_Simulator.Tests
     /// </summary>
     public class ElementLibraryTests : IDisposable
     {
-        static readonly string[] Kinds = { "amp", "agcAmp", "attn", "mixer", "switch", "xfrm", "lpf", "hpf", "bpf", "pres" };
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
         readonly MainForm main = new MainForm();
         readonly string path = Path.GetTempFileName();
 
@@ -24,47 +21,7 @@ namespace Receiver_Simulator.Tests
             main.Dispose();
         }
 
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, Any).Invoke(target, args);
-        }
-
-        // Run an action, answering every dialog it opens with OK
-        static void AcceptingDialogs(Action action)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal) f.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-        }
-
         static ListBox Elements { get { return MainForm.TheElemList.GetListBox(); } }
-
-        // One element of every kind through the Add menu, a supply on the amplifier, a module of amplifier + attenuator
-        static ModuleClass BuildReceiver()
-        {
-            ElemListForm list = MainForm.TheElemList;
-            AcceptingDialogs(() =>
-            {
-                foreach (string kind in Kinds)
-                    Call(list, "AddElement_Click", list.GetType().GetField(kind + "ToolStripMenuItem", Any).GetValue(list), EventArgs.Empty);
-            });
-            ElemClass amp = list.GetElement(0);
-            PSClass vcc = MainForm.ThePSList.AddSupply("Vcc", 12.0);
-            vcc.Current = 0.5;
-            amp.PSList.Add(new ElemClass.PSUse(vcc, 0.1));
-
-            ModuleClass module = new ModuleClass { ModuleDef = ModuleClass.ModDefinition.Elements };
-            module.ElemList.Add(amp);
-            module.ElemList.Add(list.GetElement(2));
-            MainForm.TheModuleListForm.GetListBox().Items.Add(module);
-            return module;
-        }
 
         [Fact]
         public void SaveThenOpenGivesBackTheReceiver()
@@ -90,7 +47,7 @@ namespace Receiver_Simulator.Tests
         }
 
         [Fact]
-        public void LibraryImportAppendsAndSharesSupplies()
+        public void LibraryImportAndExtractAppend()
         {
             ModuleClass module = BuildReceiver();
             Call(main, "SaveElements", path);
@@ -103,6 +60,12 @@ namespace Receiver_Simulator.Tests
             Assert.NotSame(module.ElemList[0], MainForm.TheElemList.GetElement(0));
             Assert.Same(MainForm.ThePSList.GetSupply(0), MainForm.TheElemList.GetElement(0).PSList.Single().Supply);
             Assert.Null(MainForm.ThePSList.GetSupply(1));
+
+            Call(main, "SaveFile", path);                                          // extracting a receiver's elements appends too
+            Assert.True((bool)Call(main, "ExtractElements", path));
+            Assert.Equal(4 * Kinds.Length, Elements.Items.Count);
+            PSClass extracted = MainForm.TheElemList.GetElement(2 * Kinds.Length).PSList.Single().Supply;
+            Assert.Same(MainForm.ThePSList.GetSupply(0), MainForm.ThePSList.GetSupply(extracted));
         }
 
         [Fact]

@@ -5,6 +5,9 @@ using MyMath;
 using NumericalControls;
 using Xunit;
 
+// the forms share Application.OpenForms and the program's static state
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Receiver_Simulator.Tests
 {
     public class LibraryTests

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
-
-// the forms share MainForm's and TimeResponse's static state, so test classes must not run side by side
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+using static Receiver_Simulator.Tests.TestSupport;
 
 namespace Receiver_Simulator.Tests
 {
@@ -15,14 +12,10 @@ namespace Receiver_Simulator.Tests
     /// </summary>
     public class PlotDialogTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
         // first and last spur frequency (MHz) of one series of the form's chart
         static double[] Ends(SpuriousForm form, string series)
         {
-            Chart chart = form.Controls.OfType<Chart>().Single();
-            DataPointCollection points = chart.Series[series].Points;
-            List<double> y = (List<double>)points.GetType().GetField("Y", Any).GetValue(points);
+            List<double> y = Points(form.Controls.OfType<Chart>().Single(), series)[1];
             return new[] { y.First(), y.Last() };
         }
 
@@ -67,13 +60,13 @@ namespace Receiver_Simulator.Tests
                 setup.cycles = 3;
                 setup.plotI = false;
                 setup.plotQ = true;
-                main.GetType().GetMethod("SaveFile", Any).Invoke(main, new object[] { path });
+                Call(main, "SaveFile", path);
 
                 setup.stabilizationCycles = 0;
                 setup.cycles = 1;
                 setup.plotI = true;
                 setup.plotQ = false;
-                Assert.True((bool)main.GetType().GetMethod("ReadFile", Any).Invoke(main, new object[] { path })); // the records after it still read
+                Assert.True((bool)Call(main, "ReadFile", path)); // the records after it still read
                 Assert.Equal(new object[] { 7, 3, false, true }, new object[] { setup.stabilizationCycles, setup.cycles, setup.plotI, setup.plotQ });
             }
             File.Delete(path);

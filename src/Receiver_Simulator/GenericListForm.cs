@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Receiver_Simulator
@@ -16,6 +18,8 @@ namespace Receiver_Simulator
         public void AddTab(int pos)
         {
             TheListBox.UseCustomTabOffsets = true;
+            if (Type.GetType("Mono.Runtime") != null)      // Mono takes each offset from the previous stop
+                pos -= TheListBox.CustomTabOffsets.Cast<int>().Sum();
             TheListBox.CustomTabOffsets.Add(pos);
         }
 

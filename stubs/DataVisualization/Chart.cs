@@ -178,10 +178,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
             set { document = value; }
         }
 
-        // the chart laid out into position, without cursors
+        // the chart laid out into position, without cursors; drawn through a bitmap (at 3x the
+        // screen pixels of that size) as Mono's printer graphics places text in points, not page units
         public void PrintPaint(Graphics graphics, Rectangle position)
         {
-            chart.Render(graphics, position, false);
+            const int scale = 3;
+            Rectangle screen = new Rectangle(0, 0, Math.Max(1, position.Width * 96 / 100), Math.Max(1, position.Height * 96 / 100));
+            using (Bitmap bmp = new Bitmap(screen.Width * scale, screen.Height * scale))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.ScaleTransform(scale, scale);
+                    chart.Render(g, screen, false);
+                }
+                graphics.DrawImage(bmp, position);
+            }
         }
 
         public void Print(bool showPrintDialog)

@@ -1,0 +1,366 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using MyMath;
+using NumericalControls;
+using Plot_Form;
+using Xunit;
+using static Receiver_Simulator.Tests.TestSupport;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Receiver_Simulator.Tests
+{
+    /// <summary>
+    /// The program's start and the jobs of MainForm's menus, each through its own handler
+    /// </summary>
+    public class MainFormTests : IDisposable
+    {
+        readonly MainForm main = new MainForm();
+        readonly string path = Path.GetTempFileName();
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
+            FileName("");
+            MainForm.Modified = false;
+            main.Dispose();
+            File.Delete(path);
+        }
+
+        void Click(string handler, object sender = null) { Call(main, handler, sender, EventArgs.Empty); }
+
+        static void FileName(string name) { typeof(MainForm).GetField("NameOfFile", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, name); }
+
+        // the modal windows a menu job opens, each closed with the given result
+        List<Form> Dialogs(string handler, DialogResult result)
+        {
+            List<Form> seen = new List<Form>();
+            Answering(f => { seen.Add(f); return result; }, () => Click(handler));
+            return seen;
+        }
+
+        // the curve of the plot a menu job shows, x in the plotted function's units
+        double[][] Plotted(string handler)
+        {
+            double[][] curve = null;
+            Answering(f => { if (f is PlotForm) curve = Curve((PlotForm)f); return DialogResult.OK; }, () => Click(handler));
+            return curve;
+        }
+
+        static double[][] Curve(PlotForm plot)
+        {
+            List<double>[] xy = Points(Field<Chart>(plot, "ThePlot"), "Response");
+            return xy[0].Select((x, i) => new[] { x * Field<double>(plot, "x_scale_factor"), xy[1][i] }).ToArray();
+        }
+
+        // the lines of a GenericListForm or a BlockListForm
+        static string[] Lines(Form form)
+        {
+            Control c = form.Controls.Cast<Control>().Single();
+            return c is ListBox ? ((ListBox)c).Items.Cast<string>().ToArray() : ((TextBox)c).Lines;
+        }
+
+        static IEnumerable<Control> Descendants(Control c) { return c.Controls.Cast<Control>().SelectMany(d => new[] { d }.Concat(Descendants(d))); }
+        static Control Child(Control c, string name) { return Descendants(c).Single(d => d.Name == name); }
+        static double R(double dB) { return Math.Pow(10.0, dB / 10.0); }
+        static double dB(double ratio) { return 10.0 * Math.Log10(ratio); }
+        static ListBox Modules { get { return MainForm.TheModuleListForm.GetListBox(); } }
+
+        // BuildReceiver's amplifier (10 dB, NF 3 dB) and attenuator (0 dB) with an AGC amplifier between them,
+        // 30 dB at 0 V to -10 dB at 10 V; a converter module after them mixes 10 MHz to a 1 MHz IF (high side LO),
+        // its mixer -7 dB with 20 dB image rejection, then the 10 MHz lowpass
+        static void Receiver(bool converter)
+        {
+            ModuleClass front = BuildReceiver();
+            AGCAmpClass agc = (AGCAmpClass)MainForm.TheElemList.GetElement(1);
+            agc.Name = "AGC Amp";
+            agc.Isol = 25;
+            agc.PointList.AddRange(new[] { new AGCAmpClass.AGCPointClass { Voltage = 0, Gain = 30, NF = 4, IP2 = 50, IP3 = 25, Comp_1dB = 10 },
+                new AGCAmpClass.AGCPointClass { Voltage = 10, Gain = -10, NF = 20, IP2 = 60, IP3 = 35, Comp_1dB = 20 } });
+            agc.PSList.Add(new ElemClass.PSUse(MainForm.ThePSList.GetSupply(0), 0.45));
+            front.ElemList.Insert(1, agc);
+            ((AmpClass)front.ElemList[0]).Isolation = 20;
+            if (!converter) return;
+            MixerClass mixer = (MixerClass)MainForm.TheElemList.GetElement(3);
+            mixer.ImageRej = 20;
+            mixer.RFIsol = 30;
+            Modules.Items.Add(new ModuleClass { Name = "Converter", ModuleDef = ModuleClass.ModDefinition.Elements, Converter = true,
+                ConvType = ModConvType.SingleFreq, IF_Freq = 1e6, RF_Min = 1e6, ElemList = { mixer, MainForm.TheElemList.GetElement(6) } });
+        }
+
+        // BuildReceiver's module with its amplifier at 60 dB, and a 100 kHz lowpass for the bandwidth
+        static void Narrowband()
+        {
+            ModuleClass module = BuildReceiver();
+            ((AmpClass)module.ElemList[0]).Gain = 60;
+            module.ElemList.Add(MainForm.TheElemList.GetElement(6));
+            ((LPFClass)module.ElemList[2]).Cutoff = 100e3;
+        }
+
+        [Fact]
+        public void ProgramOpensTheMainWindowAndExitAsksToSaveAModifiedReceiver()
+        {
+            Func<Form[]> screens = () => new Form[] { MainForm.TheElemList, MainForm.ThePSList, MainForm.TheControlPanel, MainForm.TheSignal,
+                MainForm.TheDemodulator, MainForm.TheAGCDetector, MainForm.TheModuleListForm };
+            Form[] before = screens(), after = null;
+            MainForm window = null;
+            List<object> seen = new List<object>();
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                user.Stop();
+                window = MainForm.theMainForm;
+                after = screens();
+                seen.Add(window.Visible && window.Icon != null);
+                MainForm.Modified = true;
+                Answering(f => { seen.Add(f.Text); return DialogResult.Cancel; }, () => Call(window, "ExitSimulator_Click", null, EventArgs.Empty));
+                seen.Add(window.Visible);                                          // Cancel stays
+                Answering(f => { seen.Add(f.Text); return DialogResult.No; }, () => Call(window, "ExitSimulator_Click", null, EventArgs.Empty));
+            };
+            user.Start();
+            typeof(MainForm).Assembly.GetType("Receiver_Simulator.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            user.Dispose();
+
+            Assert.NotSame(main, window);                                          // Main made, showed and ran its own window
+            Assert.All(after.Zip(before, (now, old) => now != null && now != old && !now.IsDisposed), Assert.True);
+            Assert.Equal(new object[] { true, "File has been Modified", true, "File has been Modified" }, seen);
+            Assert.True(window.IsDisposed);
+        }
+
+        [Fact]
+        public void NewAsksToSaveThenClearsTheReceiver()
+        {
+            Receiver(true);
+            FileName(path);
+            MainForm.Modified = true;
+            Assert.Equal("File has been Modified", Dialogs("newFileClick", DialogResult.Cancel).Single().Text);
+            Assert.Equal(2, Modules.Items.Count);                                  // Cancel keeps it
+
+            Dialogs("newFileClick", DialogResult.Yes);
+            Assert.Equal(new object[] { 0, 0, null, "New File", false }, new object[] { Modules.Items.Count,
+                MainForm.TheElemList.GetListBox().Items.Count, MainForm.ThePSList.GetSupply(0), main.Text, MainForm.Modified });
+            Assert.Equal(new[] { true, false, false }, new[] { "sNRToolStripMenuItem", "bitErrorRateToolStripMenuItem", "plotToolStripMenuItem" }
+                .Select(m => Field<ToolStripMenuItem>(main, m).Enabled));          // AM signal, no AGC
+            Assert.True((bool)Call(main, "ReadFile", path));                      // Yes saved it first
+            Assert.Equal(2, Modules.Items.Count);
+        }
+
+        [Fact]
+        public void EditDialogsOpenAndCancelLeavesTheReceiverUnchanged()
+        {
+            Receiver(true);
+            MainForm.Modified = false;
+            string[] jobs = { "EditReceiver_Click", "ControlPanel_Click", "InputSignal_Click", "Demodulator_Click", "AGC_Detector_Click",
+                "ElementList_Click", "PowerSupplyList_Click" };
+            List<string> seen = new List<string>();
+            byte[] saved = null;
+            foreach (bool change in new[] { false, true })                         // the first showing puts dBm in step with volts
+            {
+                foreach (string job in jobs)
+                    Answering(f =>
+                    {
+                        seen.Add(f.GetType().Name);
+                        if (change)                                                // every entry changed, then Cancel
+                            foreach (FltEdit box in Descendants(f).OfType<FltEdit>().Where(b => b.Value != null && !double.IsInfinity((double)b.Value)))
+                                box.Value = 2 * box.Value + 1;
+                        return DialogResult.Cancel;
+                    }, () => Click(job));
+                Assert.False(MainForm.Modified);
+                Call(main, "SaveFile", path);
+                saved = saved ?? File.ReadAllBytes(path);
+            }
+            string[] dialogs = { "ReceiverModulesListForm", "RXControlForm", "InputSignalForm", "DemodulatorForm", "AGCDetectorForm", "ElemListForm", "PSListForm" };
+            Assert.Equal(dialogs.Concat(dialogs), seen);
+            Assert.Equal(saved, File.ReadAllBytes(path));
+        }
+
+        [Fact]
+        public void ViewShowsTheModulesTheBlockDiagramTheLevelsAndTheSupplyCurrents()
+        {
+            Receiver(true);
+            List<string> seen = new List<string>();
+            List<double> figures = new List<double>();
+            Answering(f =>
+            {
+                seen.Add(f.GetType().Name + ": " + f.Text);
+                List<BlockData> blocks = f is blockDiagram ? Field<List<BlockData>>(f, "SummaryList") ?? Field<List<BlockData>>(f, "MaxGainLevelsCumulative") : null;
+                if (blocks != null)                                                // total gain, the last stage's output, the input level
+                    figures.AddRange(new[] { MyMathClass.dB(blocks.Last().gain_ratio), blocks[blocks.Count - 3].Pout, MainForm.TheSignal.level });
+                return DialogResult.OK;
+            }, () => { Click("DisplayReceiverModules_Click"); Click("displayBlockDiagram_Click"); Click("displayLevelsDiagram_Click"); });
+
+            Assert.Equal(new[] { "ViewModulesForm: Receiver Name", "blockDiagram: Receiver Name", "blockDiagram: Receiver Name" }, seen);
+            // 10 + 10 (AGC at 5 V) + 0 - 7 + 0 dB: -50 dBm in gives -37 dBm; the levels run from the -100 dBm minimum to the -20 dBm maximum
+            Assert.Equal(new[] { 13.0, -37.0, -50.0, 13.0, -87.0, -20.0 }, figures.Select(x => Math.Round(x, 1)));
+            Assert.Equal(-50.0, MainForm.TheSignal.level);                         // and put the level back
+
+            Click("ViewPowerSupplyRequirements_Click");                           // the supply's users, module by module
+            Assert.Equal(new[] { "\tVcc\t12.00 V\t500.00 mA", "", "Module", "", "\tAmplifier\t\t100.00 mA", "\tAGC Amp\t\t450.00 mA", "",
+                "\tSubTotal:\t\t550.00 mA", "", "Converter", "", "", "\tSubTotal:\t\t0.00 A", "", "",
+                "\tTotal Current:\t\t550.00 mA\t**CURRENT EXCEEDED**", "", "" }, Lines(Application.OpenForms.OfType<GenericListForm>().Single()).Skip(2));
+        }
+
+        [Fact]
+        public void BlockAnalysesTabulateTheChainAtTheTuneFrequency()
+        {
+            Receiver(true);
+            Dictionary<string, string> cells = new Dictionary<string, string>();
+            foreach (string job in new[] { "ExplandedBlockAnalysis_Click", "cumulativeBlockAnalysis_Click", "normalizedBlockAnalysis_Click" })
+            {
+                Click(job);
+                BlockListForm form = Application.OpenForms.OfType<BlockListForm>().Last();
+                string[] lines = Lines(form);
+                string header = lines.Single(l => l.StartsWith("Block Name"));
+                foreach (string row in lines.SkipWhile(l => l != header).Where(l => l.Length > 24))
+                    cells[form.Text.Split(' ')[2] + ": " + row.Substring(0, 24).Trim()] = string.Join(" ", Cells(header, row));
+            }
+            // the AGC amplifier at 5 V: 10 dB, NF 12 dB, IP2 55, IP3 30, P1dB 15 dBm; every stage's noise weighted by the image 20 dB down
+            string nf = dB(1.01 * (R(3) + (R(12) - 1) / R(10) + (R(8) - 1) / R(20))).ToString("F2");
+            Assert.Equal("13.00 " + nf + " 45.00 20.00 5.00 10.0 MHz", cells["Block: System Summary"]);
+            Assert.Equal("20.00", cells["Cumulative: AGC Amp"].Split(' ')[0]);
+            Assert.Equal(dB(1 + (R(8) * 1.01 - 1) / R(20)).ToString("F2"), cells["Normalized: Mixer"].Split(' ')[1]);
+        }
+
+        [Fact]
+        public void AGCPlotsFollowTheControlVoltage()
+        {
+            Receiver(false);
+            Dictionary<string, double[]> ends = new Dictionary<string, double[]>
+            {
+                { "plotGain_Click", new[] { 40.0, 0.0 } },                          // 10 dB + the AGC amplifier's 30 .. -10 dB
+                { "PlotNoiseFigure_Click", new[] { dB(R(3) + (R(4) - 1) / R(10)), dB(R(3) + (R(20) - 1) / R(10)) } },
+                { "PlotIP2_Click", new[] { 40.0, 50.0 } },                          // its intercepts and P1dB referred to the input
+                { "PlotIP3_Click", new[] { 15.0, 25.0 } },
+                { "PlotCompression_Click", new[] { 0.0, 10.0 } }
+            };
+            foreach (KeyValuePair<string, double[]> job in ends)
+            {
+                double[][] curve = Plotted(job.Key);
+                Assert.Equal(new[] { 0.0, 10.0 }, new[] { curve[0][0], curve.Last()[0] }.Select(v => Math.Round(v, 6)));
+                Assert.Equal(job.Value.Select(v => Math.Round(v, 3)), new[] { curve[0][1], curve.Last()[1] }.Select(v => Math.Round(v, 3)));
+            }
+            Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);               // the manual voltage is put back
+        }
+
+        [Fact]
+        public void ImageRejectionAndLOLeakageOfTheConverter()
+        {
+            Receiver(true);
+            Click("ImageRejection_Click");
+            Click("PlotLOLeakage_Click");
+            GenericListForm[] lists = Application.OpenForms.OfType<GenericListForm>().ToArray();
+            // the 12 MHz image is down by the mixer's rejection
+            Assert.Equal(new[] { "Desired Signal\t10.000 MHz\t      Rejection", "", "\t12.000 MHz\t      20.00 dB" }, Lines(lists[0]).Skip(2));
+            // 7 dBm LO at 11 MHz, less 30 dB mixer, 25 dB AGC amplifier and 20 dB amplifier isolation
+            Assert.Equal("Leakage\t-68.0 dBm at 11.00000 MHz", Lines(lists[1])[2]);
+        }
+
+        [Fact]
+        public void SignalToNoiseAndBitErrorRateFollowTheInputLevel()
+        {
+            Narrowband();
+            double[][] snr = Plotted("PlotSNR_Click");
+            // envelope detector, 30 % AM: noise in the 100 kHz IF at NF 3 dB, a 10 kHz baseband filter; valid from -10 dBm out
+            double noise = dB(1.380648e-23 * 298.15 * 1e3) + 3;
+            Assert.Equal(new[] { -70.0, -20.0 }, new[] { snr[0][0], snr.Last()[0] }.Select(x => Math.Round(x)));
+            Assert.All(snr, p => Assert.Equal(p[0] - noise - 50 + dB(0.09 / 0.2), p[1], 6));
+
+            ((AmpClass)Modules.Items.Cast<ModuleClass>().Single().ElemList[0]).Gain = 120;
+            MainForm.TheSignal.MinPower = -140;
+            Answering(f => { ((RadioButton)Child(f, "BPSKBtn")).Checked = true; return DialogResult.OK; }, () => Click("InputSignal_Click"));
+            Answering(f => { ((RadioButton)Child(f, "ProdDetRadioBtn")).Checked = true; return DialogResult.OK; }, () => Click("Demodulator_Click"));
+            double[][] ber = Plotted("PlotBER_Click");
+            // product detector, BPSK: Eb/N0 in twice the baseband bandwidth, from 10 dB below the detector's nominal input
+            // (1 V in 50 ohms: 13 dBm) until the rate is below 1e-30
+            Assert.Equal(13.0103 - 10 - 120, ber[0][0], 1);
+            Assert.Equal(1, 0.5 * MyMathClass.erfc(Math.Sqrt(R(ber[0][0] - noise - 43.0103))) / ber[0][1], 6);
+            Assert.InRange(ber.Last()[1], 0, 1e-29);
+        }
+
+        [Fact]
+        public void DemodulateRecoversTheAMTone()
+        {
+            Narrowband();
+            StabilizationSetupForm setup = TimeResponse.stabilizationForm;
+            string[] shown = null;
+            bool started = false;
+            Answering(f =>
+            {
+                if (f != setup) return DialogResult.OK;
+                if (!started)                                                      // a short run: one cycle to settle, two plotted
+                {
+                    started = true;
+                    setup.stabilizationCycles = 1;
+                    setup.cycles = 2;
+                    f.BeginInvoke((Action)(() => Call(setup, "OKBtn_Click", null, EventArgs.Empty)));
+                }
+                Form plot = Application.OpenForms.OfType<DemodulatorPlotForm>().FirstOrDefault();
+                if (plot == null || !plot.Visible) return DialogResult.None;
+                shown = (string[])plot.Invoke((Func<string[]>)(() => new[] { "AmplitudeValue", "AmplitudeUnits", "OffsetValue", "OffsetUnits",
+                    "SNRValue", "PinValue" }.Select(n => Child(plot, n).Text).ToArray()));
+                plot.BeginInvoke((Action)plot.Close);
+                return DialogResult.Cancel;
+            }, () => Click("demodulateSignal_Click"));
+            Field<Thread>(setup, "demodulation").Join();
+
+            // +10 dBm into the envelope detector (0 dBm gives 1 V): 3.16 V carrier, the 30 % tone's peak 0.95 V
+            Assert.Equal(new[] { "mV", "3.16", "V", "-50.00" }, new[] { shown[1], shown[2], shown[3], shown[5] });
+            Assert.InRange(double.Parse(shown[0]), 947.5, 950.0);
+            Assert.InRange(double.Parse(shown[4]), 66.0, 75.0);                  // the tone over the noise in 10 kHz at NF 3 dB: 70 dB
+        }
+
+        [Fact]
+        public void AttenuatorCalculatorsGiveTheResistors()
+        {
+            List<string> shown = new List<string>();
+            foreach (string item in new[] { "matchedAttenMenuItem", "minimumLossMenuItem", "arbitraryZMenuItem" })
+                Answering(f => { shown.Add(f.Text + ": " + string.Join(", ", new[] { "Ra", "Rb", "Rc" }.Select(r => Child(f, r + "Value").Text))); return DialogResult.OK; },
+                    () => Click("AttenCalc_Click", Field<object>(main, item)));
+            Assert.Equal(new[] { "Matched Attenuator: 178.49 ohms, 30.40 ohms, 178.49 ohms",      // 5 dB pi in 50 ohms
+                "Minimum Loss Attenuator: 86.60 ohms, 43.30 ohms, Infinity",                       // 50 to 75 ohms
+                "Arbitrary Impedance Attenuator: 77.11 ohms, 87.14 ohms, 207.43 ohms" }, shown);  // 10 dB, 50 to 75 ohms
+        }
+
+        [Fact]
+        public void FilterToolsPlotTheirPresetResponse()
+        {
+            foreach (string[] job in new[] { new[] { "LowpassFilter_Click", "PlotAmplitudeRespose_Click" }, new[] { "HighpassFilter_Click", "PlotAttenuation_Click" },
+                new[] { "BandpassFilter_Click", "PlotAttenuation_Click" }, new[] { "Preselector_Click", "PlotAmplitudeResponse_Click" } })
+            {
+                int before = Application.OpenForms.OfType<PlotForm>().Count(), asked = 0;
+                Answering(f =>                                                     // the filter dialog's Plot menu, then Cancel
+                {
+                    if (f is GetDataForm) return DialogResult.OK;                   // the preselector's centre: the tune frequency
+                    if (asked++ == 0) f.BeginInvoke((Action)(() => Call(f, job[1], null, EventArgs.Empty)));
+                    return Application.OpenForms.OfType<PlotForm>().Count() > before ? DialogResult.Cancel : DialogResult.None;
+                }, () => Click(job[0]));
+            }
+            // 3 pole 0.1 dB Chebyshev lowpass and Butterworth highpass at 10 MHz, 3 resonator 1 MHz bandpass, 2 resonator 8 % preselector
+            Func<double, double>[] responses = { new LPFilterClass(3, 0, 10e6, 0.1).LPMag, new LPFilterClass(3, 0, 10e6, 0).HPMag,
+                new LPFilterClass(3, 0, 0.5e6, 0, null, 10e6, 0).LPMag, new LPFilterClass(2, 0, 0.4e6, 0, null, 10e6, 0).LPMag };
+            double[][] ranges = { new[] { 0, 100e6 }, new[] { 50e3, 50e6 }, new[] { 5e6, 15e6 }, new[] { 6e6, 14e6 } };
+            PlotForm[] shown = Application.OpenForms.OfType<PlotForm>().ToArray();
+            Assert.Equal(4, shown.Length);
+            for (int i = 0; i < 4; i++)
+            {
+                double[][] curve = Curve(shown[i]);
+                Assert.Equal(ranges[i], new[] { curve[0][0], curve.Last()[0] }.Select(x => Math.Round(x)));
+                Assert.All(curve, p => Assert.Equal(responses[i](p[0]), p[1], 9));
+            }
+        }
+
+        [Fact]
+        public void HelpAboutShowsTheSameAboutBoxEachTime()
+        {
+            List<Form> shown = Dialogs("HelpAbout_Click", DialogResult.OK).Concat(Dialogs("HelpAbout_Click", DialogResult.OK)).ToList();
+            Assert.Equal(new[] { shown[0], shown[0] }, shown);                     // hidden by OK, not disposed
+            Assert.Equal("Receiver Simulator", Child(shown[0], "NameLabel").Text);
+            Assert.Matches(@"^Version \d+\.\d+", Child(shown[0], "VersionLabel").Text);
+        }
+    }
+}
