@@ -219,9 +219,9 @@ namespace Receiver_Simulator.Tests
                 foreach (string row in lines.SkipWhile(l => l != header).Where(l => l.Length > 24))
                     cells[form.Text.Split(' ')[2] + ": " + row.Substring(0, 24).Trim()] = string.Join(" ", Cells(header, row));
             }
-            // the AGC amplifier at 5 V: 10 dB, NF 12 dB, IP2 55, IP3 30, P1dB 15 dBm; every stage's noise weighted by the image 20 dB down
+            // the AGC amplifier at 5 V: 10 dB, NF 12 dB, output IP2 55, IP3 30, P1dB 15 dBm; every stage's noise weighted by the image 20 dB down
             string nf = dB(1.01 * (R(3) + (R(12) - 1) / R(10) + (R(8) - 1) / R(20))).ToString("F2");
-            Assert.Equal("13.00 " + nf + " 45.00 20.00 5.00 10.0 MHz", cells["Block: System Summary"]);
+            Assert.Equal("13.00 " + nf + " 35.00 10.00 -5.00 10.0 MHz", cells["Block: System Summary"]);
             Assert.Equal("20.00", cells["Cumulative: AGC Amp"].Split(' ')[0]);
             Assert.Equal(dB(1 + (R(8) * 1.01 - 1) / R(20)).ToString("F2"), cells["Normalized: Mixer"].Split(' ')[1]);
         }
@@ -234,9 +234,9 @@ namespace Receiver_Simulator.Tests
             {
                 { "plotGain_Click", new[] { 40.0, 0.0 } },                          // 10 dB + the AGC amplifier's 30 .. -10 dB
                 { "PlotNoiseFigure_Click", new[] { dB(R(3) + (R(4) - 1) / R(10)), dB(R(3) + (R(20) - 1) / R(10)) } },
-                { "PlotIP2_Click", new[] { 40.0, 50.0 } },                          // its intercepts and P1dB referred to the input
-                { "PlotIP3_Click", new[] { 15.0, 25.0 } },
-                { "PlotCompression_Click", new[] { 0.0, 10.0 } }
+                { "PlotIP2_Click", new[] { 10.0, 60.0 } },                          // its output intercepts and P1dB, less its gain and the 10 dB before it
+                { "PlotIP3_Click", new[] { -15.0, 35.0 } },
+                { "PlotCompression_Click", new[] { -30.0, 20.0 } }
             };
             foreach (KeyValuePair<string, double[]> job in ends)
             {

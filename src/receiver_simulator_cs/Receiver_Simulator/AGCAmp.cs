@@ -205,13 +205,13 @@ namespace Receiver_Simulator
             Data.gain_ratio = MyMath.MyMathClass.Ratio((double)gain(Vcontrol));
             Data.NF_ratio = MyMath.MyMathClass.Ratio((double)nf(Vcontrol));
             Data.IP2_ratio = ip2(Vcontrol);
-            if (Data.IP2_ratio != null) Data.IP2_ratio = MyMath.MyMathClass.Ratio((double)Data.IP2_ratio);
+            if (Data.IP2_ratio != null) Data.IP2_ratio = MyMath.MyMathClass.Ratio((double)Data.IP2_ratio) / Data.gain_ratio;    // output referred
             Data.IP3_ratio = ip3(Vcontrol);
-            if (Data.IP3_ratio != null) Data.IP3_ratio = MyMath.MyMathClass.Ratio((double)Data.IP3_ratio);
+            if (Data.IP3_ratio != null) Data.IP3_ratio = MyMath.MyMathClass.Ratio((double)Data.IP3_ratio) / Data.gain_ratio;
             Data.isol_ratio = isol(Vcontrol);
             if (Data.isol_ratio != null) Data.isol_ratio = MyMath.MyMathClass.Ratio((double)Data.isol_ratio);
             Data.comp_ratio = CompPoint_1dB(Vcontrol);
-            if (Data.comp_ratio != null) Data.comp_ratio = MyMath.MyMathClass.Ratio((double)Data.comp_ratio);
+            if (Data.comp_ratio != null) Data.comp_ratio = MyMath.MyMathClass.Ratio((double)Data.comp_ratio) / Data.gain_ratio;
             return Data;
         }
 
