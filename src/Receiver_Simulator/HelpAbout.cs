@@ -10,7 +10,7 @@ namespace Receiver_Simulator
         public HelpAbout()
         {
             InitializeComponent();
-            VersionLabel.Text = "Version " + Application.ProductVersion.Split('+')[0];     // without the build's source revision
+            VersionLabel.Text = "Version " + Application.ProductVersion;
         }
     }
 }
