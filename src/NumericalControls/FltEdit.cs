@@ -44,13 +44,13 @@ namespace NumericalControls
             set { digits = value; ShowValue(); }
         }
 
-        // the value as it is shown; what the user typed once it parses
+        // the value as it is shown; what the user typed once it keeps the control's rules
         public double? Value
         {
             get
             {
                 double? v;
-                return Parse(ValueBox.Text, out v) ? v : val;
+                return IsValid() && Parse(ValueBox.Text, out v) ? v : val;
             }
             set { val = value; ShowValue(); }
         }
@@ -116,11 +116,13 @@ namespace NumericalControls
             return why == null;
         }
 
-        // a valid entry is kept and shown in the control's own format
+        // a valid entry is kept and shown in the control's own format; any other is refused and the last valid value shown
         protected override void OnLeave(EventArgs e)
         {
             double? v;
-            if (Parse(ValueBox.Text, out v))
+            if (!IsValid())
+                BeginInvoke((Action)(() => { IsValid(true); ShowValue(); }));
+            else if (Parse(ValueBox.Text, out v))
             {
                 if (CanGrow && v != null)
                     while (digits < 9 && Parse(Format(v), out double? shown) && Math.Abs((double)(shown - v)) > 1e-12 * Math.Abs((double)v))
