@@ -114,7 +114,7 @@ namespace Receiver_Simulator
 			else if (!Converter)
 			{
 				if (next() != null)
-					return (double)IF_Span;
+					return next().RF_Span;
 				else
 					return (MainForm.TheDemodulator.PredectBW < BW((double)IF_Freq) ? MainForm.TheDemodulator.PredectBW : BW((double)IF_Freq));
 			}

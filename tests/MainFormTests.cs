@@ -245,6 +245,46 @@ namespace Receiver_Simulator.Tests
                 Assert.Equal(job.Value.Select(v => Math.Round(v, 3)), new[] { curve[0][1], curve.Last()[1] }.Select(v => Math.Round(v, 3)));
             }
             Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);               // the manual voltage is put back
+            Modules.Items.Cast<ModuleClass>().Single().ElemList.Add(MainForm.TheElemList.GetElement(6));    // a bandwidth for Signal to Noise
+            Assert.NotNull(Plotted("PlotSNR_Click"));                              // and by the sweep of Signal to Noise
+            Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);
+        }
+
+        [Fact]
+        public void ModulePlotAndViewOfAModuleBetweenAConverterAndAnotherModule()
+        {
+            Receiver(true);
+            object converter = Modules.Items[1];                                   // the converter first, then the module with the AGC amplifier
+            Modules.Items.Remove(converter);
+            Modules.Items.Insert(0, converter);
+            Modules.Items.Add(new ModuleClass { Name = "PostAmp", ModuleDef = ModuleClass.ModDefinition.Elements, ElemList = { MainForm.TheElemList.GetElement(0) } });
+            Modules.SelectedIndex = 1;
+            double[][] curve = null;
+            List<string> seen = new List<string>();
+            Exception error = null;
+            Action<Action> run = job => { try { job(); } catch (Exception x) { error = error ?? x.InnerException; } };
+            ThreadExceptionEventHandler caught = (s, e) => error = error ?? e.Exception;   // a failed paint, instead of Mono's dialog
+            Application.ThreadException += caught;
+            Answering(f =>                                                         // Edit > Receiver: Edit the module, its Plot > Gain; View Modules
+            {
+                if (f is PlotForm) curve = Curve((PlotForm)f);
+                if (seen.Contains(f.GetType().Name)) return DialogResult.None;
+                seen.Add(f.GetType().Name);
+                if (!(f is ReceiverModulesListForm || f is ModuleForm)) return DialogResult.OK;
+                string[] handlers = f is ModuleForm ? new[] { "PlotGain_Click" } : new[] { "EditModule_Click", "ViewModules_Click" };
+                f.BeginInvoke((Action)(() =>
+                {
+                    run(() => { foreach (string handler in handlers) Call(f, handler, null, EventArgs.Empty); });
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                return DialogResult.None;
+            }, () => Click("EditReceiver_Click"));
+            Application.ThreadException -= caught;
+
+            Assert.Null(error);
+            Assert.Equal(new[] { "ReceiverModulesListForm", "ModuleForm", "PlotForm", "ViewModulesForm" }, seen);
+            Assert.Equal(new[] { 40.0, 0.0 }, new[] { curve[0][1], curve.Last()[1] }.Select(v => Math.Round(v, 3)));  // 10 dB + the AGC amplifier's 30 .. -10 dB
+            Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);
         }
 
         [Fact]
@@ -324,6 +364,28 @@ namespace Receiver_Simulator.Tests
             Assert.Equal(new[] { "Matched Attenuator: 178.49 ohms, 30.40 ohms, 178.49 ohms",      // 5 dB pi in 50 ohms
                 "Minimum Loss Attenuator: 86.60 ohms, 43.30 ohms, Infinity",                       // 50 to 75 ohms
                 "Arbitrary Impedance Attenuator: 77.11 ohms, 87.14 ohms, 207.43 ohms" }, shown);  // 10 dB, 50 to 75 ohms
+        }
+
+        [Fact]
+        public void NumberFieldsRefuseBadEntriesAndKeepTheLastValidValue()
+        {
+            string[] entries = { "", "abc", "60", "10" };                          // blank, not a number, above MaxVal 50 dB, good
+            List<string> shown = new List<string>(), messages = new List<string>();
+            int step = 0;
+            Answering(f =>
+            {
+                if (!(f is AttnCalcForm)) { messages.Add(f.Text); return DialogResult.OK; }
+                if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m != f)) return DialogResult.None;
+                Control attn = Child(f, "Attn"), box = Child(attn, "ValueBox");
+                if (step > 0) shown.Add(box.Text + ", " + Child(f, "RaValue").Text);
+                if (step == entries.Length) return DialogResult.OK;
+                box.Text = entries[step++];                                        // typed, then the user leaves the field
+                Call(attn, "OnLeave", EventArgs.Empty);
+                return DialogResult.None;
+            }, () => Click("AttenCalc_Click", Field<object>(main, "matchedAttenMenuItem")));
+            Assert.Equal(new[] { "Invalid Entry", "Invalid Entry", "Invalid Entry" }, messages);
+            // 5 dB pi in 50 ohms stands until 10 dB is taken
+            Assert.Equal(new[] { "5.00, 178.49 ohms", "5.00, 178.49 ohms", "5.00, 178.49 ohms", "10.00, 96.25 ohms" }, shown);
         }
 
         [Fact]

@@ -603,6 +603,15 @@ namespace Receiver_Simulator
             BlockForm.Show();
         }
 
+        // the modules after this one set up the image list, as the block analyses do
+        private void InsertLaterModules(List<BlockData> BlockList, ref List<ImageData> ImageList)
+        {
+            ListBox modlist = MainForm.TheModuleListForm.GetListBox();
+            for (int i = modlist.Items.Count; i > 0 && modlist.Items[i - 1] != TheModule; i--)
+                ((ModuleClass)modlist.Items[i - 1]).InsertBlocks(BlockList, ref ImageList);
+            BlockList.Clear();
+        }
+
         private void PlotGain_Click(object sender, EventArgs e)
         {
             double minx, maxx, xincr;
@@ -623,6 +632,7 @@ namespace Receiver_Simulator
                 List<ImageData> ImageList = new List<ImageData>();
                 List<BlockData> BlockList = new List<BlockData>();
                 MainForm.TheControlPanel.mancontrolV = xvalue;
+                InsertLaterModules(BlockList, ref ImageList);
                 TheModule.InsertBlocks(BlockList, ref ImageList);
                 BlockClass.Cascade(BlockList, BlockData.CascadeType.simple);
                 PlotList.Add(new realPoint(xvalue, MyMathClass.dB(BlockList[BlockList.Count - 1].gain_ratio)));
@@ -659,6 +669,7 @@ namespace Receiver_Simulator
                 List<ImageData> ImageList = new List<ImageData>();
                 List<BlockData> BlockList = new List<BlockData>();
                 MainForm.TheControlPanel.mancontrolV = xvalue;
+                InsertLaterModules(BlockList, ref ImageList);
                 TheModule.InsertBlocks(BlockList, ref ImageList);
                 BlockClass.Cascade(BlockList, BlockData.CascadeType.simple);
                 PlotList.Add(new realPoint(xvalue, MyMathClass.dB(BlockList[BlockList.Count - 1].NF_ratio)));
@@ -667,7 +678,7 @@ namespace Receiver_Simulator
             maxx = PlotList[PlotList.Count - 1].x;
             PlotForm showplot = new PlotForm(InterpolateY, minx, maxx);
             showplot.SetX(minx, maxx, minx, maxx, "Voltage:", "V", false);
-            showplot.SetY(null, null, -200.0, 200.0, "Gain:", "dB", false);
+            showplot.SetY(null, null, -200.0, 200.0, "Noise Figure:", "dB", false);
 
             MainForm.TheControlPanel.mancontrolV = temp;
             showplot.Text = MainForm.TheModuleListForm.name + ": " + name + " Noise Figure";
@@ -695,6 +706,7 @@ namespace Receiver_Simulator
                 List<ImageData> ImageList = new List<ImageData>();
                 List<BlockData> BlockList = new List<BlockData>();
                 MainForm.TheControlPanel.mancontrolV = xvalue;
+                InsertLaterModules(BlockList, ref ImageList);
                 TheModule.InsertBlocks(BlockList, ref ImageList);
                 BlockClass.Cascade(BlockList, BlockData.CascadeType.simple);
                 if (Double.IsInfinity((double)BlockList[BlockList.Count - 1].IP2_ratio))
@@ -709,7 +721,7 @@ namespace Receiver_Simulator
             maxx = PlotList[PlotList.Count - 1].x;
             PlotForm showplot = new PlotForm(InterpolateY, minx, maxx);
             showplot.SetX(minx, maxx, minx, maxx, "Voltage:", "V", false);
-            showplot.SetY(null, null, -200.0, 200.0, "Gain:", "dB", false);
+            showplot.SetY(null, null, -200.0, 200.0, "IP2:", "dBm", false);
 
             MainForm.TheControlPanel.mancontrolV = temp;
             showplot.Text = MainForm.TheModuleListForm.name + ": " + name + " Second Order Intercept";
@@ -737,6 +749,7 @@ namespace Receiver_Simulator
                 List<ImageData> ImageList = new List<ImageData>();
                 List<BlockData> BlockList = new List<BlockData>();
                 MainForm.TheControlPanel.mancontrolV = xvalue;
+                InsertLaterModules(BlockList, ref ImageList);
                 TheModule.InsertBlocks(BlockList, ref ImageList);
                 BlockClass.Cascade(BlockList, BlockData.CascadeType.simple);
                 if (Double.IsInfinity((double)BlockList[BlockList.Count - 1].IP3_ratio))
@@ -751,7 +764,7 @@ namespace Receiver_Simulator
             maxx = PlotList[PlotList.Count - 1].x;
             PlotForm showplot = new PlotForm(InterpolateY, minx, maxx);
             showplot.SetX(minx, maxx, minx, maxx, "Voltage:", "V", false);
-            showplot.SetY(null, null, -200.0, 200.0, "Gain:", "dB", false);
+            showplot.SetY(null, null, -200.0, 200.0, "IP3:", "dBm", false);
 
             MainForm.TheControlPanel.mancontrolV = temp;
             showplot.Text = MainForm.TheModuleListForm.name + ": " + name + " Third Order Intercept";
@@ -779,6 +792,7 @@ namespace Receiver_Simulator
                 List<ImageData> ImageList = new List<ImageData>();
                 List<BlockData> BlockList = new List<BlockData>();
                 MainForm.TheControlPanel.mancontrolV = xvalue;
+                InsertLaterModules(BlockList, ref ImageList);
                 TheModule.InsertBlocks(BlockList, ref ImageList);
                 BlockClass.Cascade(BlockList, BlockData.CascadeType.simple);
                 if (Double.IsInfinity((double)BlockList[BlockList.Count - 1].comp_ratio))
@@ -793,7 +807,7 @@ namespace Receiver_Simulator
             maxx = PlotList[PlotList.Count - 1].x;
             PlotForm showplot = new PlotForm(InterpolateY, minx, maxx);
             showplot.SetX(minx, maxx, minx, maxx, "Voltage:", "V", false);
-            showplot.SetY(null, null, -200.0, 200.0, "Gain:", "dB", false);
+            showplot.SetY(null, null, -200.0, 200.0, "1 dB Comp:", "dBm", false);
 
             MainForm.TheControlPanel.mancontrolV = temp;
             showplot.Text = MainForm.TheModuleListForm.name + ": " + name + " 1.0 dB Compression";

@@ -1345,6 +1345,7 @@ namespace Receiver_Simulator
 
                 double vStart = MainForm.TheControlPanel.minControlV;
                 double vStop = MainForm.TheControlPanel.maxControlV;
+                double oldControlV = MainForm.TheControlPanel.mancontrolV;
                 increment = (vStop - vStart) / 200;
 
                 for (double rs = vStart; rs < vStop + 0.5 * increment; rs += increment)
@@ -1371,6 +1372,7 @@ namespace Receiver_Simulator
                         if (pin > stop) break;   
                     }
                 }
+                MainForm.TheControlPanel.mancontrolV = oldControlV;
                 if (PlotList.Count < 2)
                 {
                     MessageBox.Show("Less than two valid points", "Calculation Error");
@@ -1467,6 +1469,7 @@ namespace Receiver_Simulator
                 plotHigh = stop;
                 vStart = MainForm.TheControlPanel.minControlV;
                 vStop = MainForm.TheControlPanel.maxControlV;
+                double oldControlV = MainForm.TheControlPanel.mancontrolV;
                 increment = (vStop - vStart) / 1000;
                 for (double rs = vStart; rs < vStop + 0.5 * increment; rs += increment)
                 {
@@ -1500,6 +1503,7 @@ namespace Receiver_Simulator
                         }
                     }
                 }
+                MainForm.TheControlPanel.mancontrolV = oldControlV;
                 if (PlotList.Count < 2)
                 {
                     MessageBox.Show("Less than two valid points", "Calculation Error");
