@@ -44,6 +44,23 @@ namespace Receiver_Simulator.Tests
             return seen;
         }
 
+        // a file menu job, the file typed into its file dialog and opened; a message that follows answered with OK
+        void Pick(string handler, string file)
+        {
+            bool picked = false;
+            Answering(f =>
+            {
+                if (picked) return DialogResult.OK;
+                picked = true;
+                f.BeginInvoke((Action)(() =>
+                {
+                    Descendants(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    Descendants(f).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                }));
+                return DialogResult.None;
+            }, () => Click(handler));
+        }
+
         // the curve of the plot a menu job shows, x in the plotted function's units
         double[][] Plotted(string handler)
         {
@@ -148,6 +165,26 @@ namespace Receiver_Simulator.Tests
                 .Select(m => Field<ToolStripMenuItem>(main, m).Enabled));          // AM signal, no AGC
             Assert.True((bool)Call(main, "ReadFile", path));                      // Yes saved it first
             Assert.Equal(2, Modules.Items.Count);
+        }
+
+        [Fact]
+        public void LibraryCommandsAndARefusedOpenLeaveSaveToTheReceiversOwnFile()
+        {
+            string library = Path.GetTempFileName();
+            Receiver(false);
+            Call(main, "SaveElements", library);
+            byte[] saved = File.ReadAllBytes(library);
+            FileName(path);
+            Pick("ReadLibrary_Click", library);
+            Click("SaveReceiver_Click");
+            Assert.True((bool)Call(main, "ReadFile", path));                      // the receiver, with both sets of elements
+            Assert.Equal(2 * Kinds.Length, MainForm.TheElemList.GetListBox().Items.Count);
+
+            Pick("OpenFile_Click", library);                                       // a library is not a receiver
+            Assert.Equal("New File", main.Text);
+            Assert.Single(Dialogs("SaveReceiver_Click", DialogResult.Cancel));     // Save asks for a name, as after New
+            Assert.Equal(saved, File.ReadAllBytes(library));
+            File.Delete(library);
         }
 
         [Fact]

@@ -110,6 +110,8 @@ namespace Receiver_Simulator
                 {
                     MessageBox.Show("Not a Valid Receiver File", "Error During Read");
                     NewFile();
+                    ShortFileName = NameOfFile = "";
+                    Text = "New File";
                     UpdateMenus();
                 }
                 else
@@ -171,19 +173,12 @@ namespace Receiver_Simulator
             OpenFileDialog.RestoreDirectory = true;
             if (OpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                NameOfFile = OpenFileDialog.FileName;
-
-                if (!ReadElements(NameOfFile))
+                if (!ReadElements(OpenFileDialog.FileName))
                 {
                     MessageBox.Show("Not a Valid Library File", "Error During Read");
                 }
                 else
                 {
-                    string temp = Path.GetFileName(NameOfFile);
-                    if (temp.ToLower().EndsWith(".rcv"))
-                        Text = temp.Remove(temp.Length - 4);
-                    else
-                        Text = temp;
                     Modified = true;
                 }
             }
@@ -201,13 +196,7 @@ namespace Receiver_Simulator
             SaveFileDialog.RestoreDirectory = true;
             if (SaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                NameOfFile = SaveFileDialog.FileName;
-                SaveElements(NameOfFile);
-                string temp = Path.GetFileName(NameOfFile);
-                if (temp.ToLower().EndsWith(".rcv"))
-                    Text = temp.Remove(temp.Length - 4);
-                else
-                    Text = temp;
+                SaveElements(SaveFileDialog.FileName);
             }
         }
 
@@ -223,8 +212,7 @@ namespace Receiver_Simulator
             OpenFileDialog.RestoreDirectory = true;
             if (OpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                NameOfFile = OpenFileDialog.FileName;
-                if (!ExtractElements(NameOfFile))
+                if (!ExtractElements(OpenFileDialog.FileName))
                 {
                     MessageBox.Show("Not a Valid Receiver File", "Error During Read");
                     return;
