@@ -217,6 +217,65 @@ namespace Receiver_Simulator.Tests
         }
 
         [Fact]
+        public void AGCAmplifierDialogKeepsTheIsolationAndARefusedPoint()
+        {
+            AGCAmpClass agc = new AGCAmpClass { Name = "AGC Amp", Isol = 30, Zin = 50, Zload = 200 };
+            agc.PointList.AddRange(new[] { new AGCAmpClass.AGCPointClass { Voltage = 0, Gain = 20, NF = 3 },
+                new AGCAmpClass.AGCPointClass { Voltage = 10, Gain = -20, NF = 20 } });
+            MainForm.TheElemList.GetListBox().Items.Add(agc);
+            MainForm.TheElemList.GetListBox().SelectedIndex = 0;
+            List<string> seen = new List<string>();
+            List<double>[] gains = null;
+            Answering(f =>                                                         // Edit > Elements: Edit the AGC amplifier
+            {
+                if (!(f is ElemListForm || f is AGCAmpForm)) { seen.Add(f.Text); return DialogResult.OK; }
+                if (seen.Contains(f.GetType().Name)) return DialogResult.None;
+                seen.Add(f.GetType().Name);
+                f.BeginInvoke((Action)(() =>
+                {
+                    if (f is ElemListForm) Call(f, "EditElement_Click", null, EventArgs.Empty);
+                    else                                                           // the second point moved onto the first one's voltage
+                    {
+                        ((ListBox)Child(f, "PointListBox")).SelectedIndex = 1;
+                        Call(f, "EditPoint_Click", null, EventArgs.Empty);
+                        ((FltEdit)Child(f, "Voltage")).Value = 0;
+                        Call(f, "SavePointBtn_Click", null, EventArgs.Empty);
+                        Call(f, "PlotVoltageGain_Click", null, EventArgs.Empty);
+                        PlotDataForm plot = Application.OpenForms.OfType<PlotDataForm>().SingleOrDefault();
+                        gains = plot == null ? null : Points(Field<Chart>(plot, "ThePlot"), "Data");
+                    }
+                    f.DialogResult = DialogResult.OK;
+                }));
+                return DialogResult.None;
+            }, () => Click("ElementList_Click"));
+
+            Assert.Equal(new[] { "ElemListForm", "AGCAmpForm", "AGC Point Error" }, seen);  // Duplicate Voltage
+            Assert.Equal(30, agc.Isol);                                            // loaded and saved back
+            Assert.Equal(new[] { 0.0, 10.0 }, agc.PointList.Select(p => p.Voltage));  // the refused point stays as it was
+            Assert.Equal(new[] { 26.02, -13.98 }, gains[1].Select(g => Math.Round(g, 2)));   // power gain and 10 log(Zload/Zin)
+        }
+
+        [Fact]
+        public void DemodulationSetupCancelPutsTheSetupBack()
+        {
+            Narrowband();
+            StabilizationSetupForm setup = TimeResponse.stabilizationForm;
+            object[] before = { setup.cycles, setup.plotQ };
+            bool changed = false;
+            Answering(f =>                                                         // Analysis > Demodulate: the setup changed, then Cancel
+            {
+                if (f != setup || changed) return DialogResult.None;
+                changed = true;
+                setup.cycles += 5;
+                setup.plotQ = !setup.plotQ;
+                f.BeginInvoke((Action)(() => Call(setup, "CancelBtn_Click", null, EventArgs.Empty)));
+                return DialogResult.None;
+            }, () => Click("demodulateSignal_Click"));
+            Assert.True(changed);
+            Assert.Equal(before, new object[] { setup.cycles, setup.plotQ });
+        }
+
+        [Fact]
         public void ViewShowsTheModulesTheBlockDiagramTheLevelsAndTheSupplyCurrents()
         {
             Receiver(true);
@@ -376,7 +435,7 @@ namespace Receiver_Simulator.Tests
                     setup.cycles = 2;
                     f.BeginInvoke((Action)(() => Call(setup, "OKBtn_Click", null, EventArgs.Empty)));
                 }
-                Form plot = Application.OpenForms.OfType<DemodulatorPlotForm>().FirstOrDefault();
+                Form plot = OpenForms().OfType<DemodulatorPlotForm>().FirstOrDefault();
                 if (plot == null || !plot.Visible) return DialogResult.None;
                 shown = (string[])plot.Invoke((Func<string[]>)(() => new[] { "AmplitudeValue", "AmplitudeUnits", "OffsetValue", "OffsetUnits",
                     "SNRValue", "PinValue" }.Select(n => Child(plot, n).Text).ToArray()));

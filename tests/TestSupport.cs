@@ -34,7 +34,7 @@ namespace Receiver_Simulator.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in OpenForms())
                 {
                     DialogResult result = f.Modal && !f.InvokeRequired ? answer(f) : DialogResult.None;
                     if (result != DialogResult.None) f.DialogResult = result;
@@ -43,6 +43,14 @@ namespace Receiver_Simulator.Tests
             timer.Start();
             try { action(); }
             finally { timer.Dispose(); }
+        }
+
+        // the open windows; when another thread's window opens meanwhile, they are read again
+        internal static List<Form> OpenForms()
+        {
+            while (true)
+                try { return Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) { }
         }
 
         // Run an action, answering every dialog it opens with OK

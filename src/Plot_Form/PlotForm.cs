@@ -959,5 +959,10 @@ namespace Plot_Form
                 Clipboard.SetImage(bitmap);
             }
         }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }

@@ -121,6 +121,7 @@ namespace Receiver_Simulator
             this.Name = "StabilizationSetupForm";
             this.Text = "Demodulation Setup";
             this.Activated += new System.EventHandler(this.StabilizationSetupForm_Activated);
+            this.Load += new System.EventHandler(this.StabilizationSetupForm_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StabilizationSetupForm_FormClosing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.StabilizationSetupForm_MouseMove);
             this.IQGroupBox.ResumeLayout(false);

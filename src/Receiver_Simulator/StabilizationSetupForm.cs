@@ -12,6 +12,8 @@ namespace Receiver_Simulator
     public partial class StabilizationSetupForm : Form
     {
         private Thread demodulation = null;
+        private int oldStabilizationCycles, oldCycles;      // saved for cancel
+        private bool oldPlotI, oldPlotQ;
 
         public int stabilizationCycles
         {
@@ -42,6 +44,15 @@ namespace Receiver_Simulator
             InitializeComponent();
         }
 
+        private void StabilizationSetupForm_Load(object sender, EventArgs e)
+        {
+            // Save for cancel
+            oldStabilizationCycles = stabilizationCycles;
+            oldCycles = cycles;
+            oldPlotI = plotI;
+            oldPlotQ = plotQ;
+        }
+
         private void StabilizationSetupForm_Activated(object sender, EventArgs e)
         {
             IQGroupBox.Enabled = MainForm.TheSignal.isComplex();   // only a complex signal has a Q part
@@ -51,12 +62,18 @@ namespace Receiver_Simulator
         private void StabilizationSetupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             TimeResponse.abort = true;
+            // Restore entry values: only OK takes them
+            stabilizationCycles = oldStabilizationCycles;
+            cycles = oldCycles;
+            plotI = oldPlotI;
+            plotQ = oldPlotQ;
         }
 
         private void OKBtn_Click(object sender, EventArgs e)
         {
             if (!(StabilizationEdit.IsValid(true) && CyclesEdit.IsValid(true)))
                 return;
+            StabilizationSetupForm_Load(sender, e);     // the run takes this setup
             Noise.noNoise = false;      // the demodulator's S/(N+D) needs the receiver noise
             TimeResponse.abort = false;
             demodulation = new Thread(new ThreadStart(TimeResponse.processDemodulation));

@@ -36,7 +36,7 @@ namespace Receiver_Simulator
             IP2.Value = null;
             IP3.Value = null;
             Comp.Value = null;
-            Isol.Value = null;
+            Isol.Value = TheAmp.Isol;
 
             foreach (AGCAmpClass.AGCPointClass point in TheAmp.PointList)
             {
@@ -123,6 +123,7 @@ namespace Receiver_Simulator
         private void SavePointBtn_Click(object sender, EventArgs e)
         {
             AGCAmpClass.AGCPointClass ThePoint;
+            int old = PointListBox.Items.IndexOf(DisplayedPoint);
             foreach ( object o in PointListBox.Items)
             {
                 if (DisplayedPoint == o)
@@ -139,6 +140,7 @@ namespace Receiver_Simulator
                 if ((double)Voltage.Value == ThePoint.Voltage)
                 {
                     MessageBox.Show("Duplicate Voltage", "AGC Point Error");
+                    if (old >= 0) PointListBox.Items.Insert(old, DisplayedPoint);
                     return;
                 } else if (((double)Voltage.Value < ThePoint.Voltage))
                 {
@@ -255,7 +257,7 @@ namespace Receiver_Simulator
                 foreach (object b in PointListBox.Items)
                 {
                     AGCAmpClass.AGCPointClass point = (AGCAmpClass.AGCPointClass)b;
-                    PlotPoints.AddPoint(point.Voltage, Math.Log10(zload / zin) + point.Gain);
+                    PlotPoints.AddPoint(point.Voltage, 10.0 * Math.Log10(zload / zin) + point.Gain);
                 }
                 PlotPoints.Show();
             }

@@ -607,11 +607,10 @@ namespace Receiver_Simulator
 
         private void copyToClipboard_click(object sender, EventArgs e)
         {
-            using (Bitmap bitmap = new Bitmap(pictureBox.ClientSize.Width, pictureBox.ClientSize.Height)) {
-                pictureBox.DrawToBitmap(bitmap, pictureBox.ClientRectangle);
-                Clipboard.Clear();
-                Clipboard.SetImage(bitmap);
-            }
+            Bitmap bitmap = new Bitmap(pictureBox.ClientSize.Width, pictureBox.ClientSize.Height);   // kept: Mono hands it over when it is pasted
+            pictureBox.DrawToBitmap(bitmap, pictureBox.ClientRectangle);
+            Clipboard.Clear();
+            Clipboard.SetImage(bitmap);
         }
 
         private void closeForm_Click(object sender, EventArgs e)
