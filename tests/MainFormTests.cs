@@ -466,7 +466,7 @@ namespace Receiver_Simulator.Tests
         public void NumberFieldsRefuseBadEntriesAndKeepTheLastValidValue()
         {
             string[] entries = { "", "abc", "60", "10" };                          // blank, not a number, above MaxVal 50 dB, good
-            List<string> shown = new List<string>(), messages = new List<string>();
+            List<string> shown = new List<string>(), messages = new List<string>(), focus = new List<string>();
             int step = 0;
             Answering(f =>
             {
@@ -475,13 +475,16 @@ namespace Receiver_Simulator.Tests
                 Control attn = Child(f, "Attn"), box = Child(attn, "ValueBox");
                 if (step > 0) shown.Add(box.Text + ", " + Child(f, "RaValue").Text);
                 if (step == entries.Length) return DialogResult.OK;
-                box.Text = entries[step++];                                        // typed, then the user leaves the field
-                Call(attn, "OnLeave", EventArgs.Empty);
+                f.ActiveControl = attn;
+                box.Text = entries[step++];                                        // typed, then the user clicks into Zs
+                f.ActiveControl = Child(f, "Zs");
+                focus.Add(f.ActiveControl.Name);
                 return DialogResult.None;
             }, () => Click("AttenCalc_Click", Field<object>(main, "matchedAttenMenuItem")));
             Assert.Equal(new[] { "Invalid Entry", "Invalid Entry", "Invalid Entry" }, messages);
-            // 5 dB pi in 50 ohms stands until 10 dB is taken
+            // 5 dB pi in 50 ohms stands and the focus stays in the field until 10 dB is taken
             Assert.Equal(new[] { "5.00, 178.49 ohms", "5.00, 178.49 ohms", "5.00, 178.49 ohms", "10.00, 96.25 ohms" }, shown);
+            Assert.Equal(new[] { "Attn", "Attn", "Attn", "Zs" }, focus);
         }
 
         [Fact]

@@ -13,6 +13,7 @@ namespace NumericalControls
     {
         private double? val;
         private int digits = 3;
+        private bool refusing;  // a refused entry's message is on its way
 
         public double MinVal = double.MinValue;
         public double MaxVal = double.MaxValue;
@@ -121,7 +122,11 @@ namespace NumericalControls
         {
             double? v;
             if (!IsValid())
-                BeginInvoke((Action)(() => { IsValid(true); ShowValue(); }));
+            {
+                if (!refusing)
+                    BeginInvoke((Action)(() => { IsValid(true); ShowValue(); refusing = false; }));
+                refusing = true;
+            }
             else if (Parse(ValueBox.Text, out v))
             {
                 if (CanGrow && v != null)
@@ -130,6 +135,13 @@ namespace NumericalControls
                 Value = v;
             }
             base.OnLeave(e);
+        }
+
+        // focus stays on a refused entry, so the click that left it does nothing until the last valid value is back
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = !IsValid();
+            base.OnValidating(e);
         }
     }
 }
