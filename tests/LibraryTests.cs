@@ -30,7 +30,8 @@ namespace Receiver_Simulator.Tests
         {
             var f = new FltEdit { MinVal = 1e3, MaxVal = 1e9, UnitsString = "Hz", dec_digits = 3 };
             f.Value = 12345678.0;
-            Assert.Equal(12.346e6, (double)f.Value, 6);      // reads back what is shown
+            Assert.Equal("12.346 M", f.Controls["ValueBox"].Text);
+            Assert.Equal(12345678.0, f.Value);                // unchanged, it keeps its full value
             f.Value = null;
             Assert.False(f.IsValid(false));                  // blank without UndefOK
             f.UndefOK = true;

@@ -474,17 +474,55 @@ namespace Receiver_Simulator.Tests
                 if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m != f)) return DialogResult.None;
                 Control attn = Child(f, "Attn"), box = Child(attn, "ValueBox");
                 if (step > 0) shown.Add(box.Text + ", " + Child(f, "RaValue").Text);
+                if (step > 0) focus.Add(f.ActiveControl.Name);
                 if (step == entries.Length) return DialogResult.OK;
                 f.ActiveControl = attn;
                 box.Text = entries[step++];                                        // typed, then the user clicks into Zs
                 f.ActiveControl = Child(f, "Zs");
-                focus.Add(f.ActiveControl.Name);
                 return DialogResult.None;
             }, () => Click("AttenCalc_Click", Field<object>(main, "matchedAttenMenuItem")));
             Assert.Equal(new[] { "Invalid Entry", "Invalid Entry", "Invalid Entry" }, messages);
-            // 5 dB pi in 50 ohms stands and the focus stays in the field until 10 dB is taken
+            // 5 dB pi in 50 ohms stands and the focus comes back to the field until 10 dB is taken
             Assert.Equal(new[] { "5.00, 178.49 ohms", "5.00, 178.49 ohms", "5.00, 178.49 ohms", "10.00, 96.25 ohms" }, shown);
             Assert.Equal(new[] { "Attn", "Attn", "Attn", "Zs" }, focus);
+
+            step = 0;                                                              // a supply's Voltage "abc", Tab into Current; 12, Tab, Tab
+            Exception error = null;
+            ThreadExceptionEventHandler caught = (s, e) => error = error ?? e.Exception;   // Mono's focus fault, instead of its dialog
+            Application.ThreadException += caught;
+            Answering(f =>
+            {
+                if (!(f is PowerSupplyForm)) return DialogResult.OK;
+                if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m != f)) return DialogResult.None;
+                Control box = Child(Child(f, "Voltage"), "ValueBox");
+                if (step == 2) return DialogResult.OK;
+                if (step == 0) box.Focus();
+                box.Text = new[] { "abc", "12" }[step++];
+                Call(f, "ProcessDialogKey", Keys.Tab);
+                if (step == 2) Call(f, "ProcessDialogKey", Keys.Tab);
+                return DialogResult.None;
+            }, () => Call(MainForm.ThePSList, "AddSupply_Click", null, EventArgs.Empty));
+            Application.ThreadException -= caught;
+            Assert.Null(error);
+            Assert.Equal(12.0, MainForm.ThePSList.GetSupply(0).Voltage);
+
+            string ripple = null;                                                  // the lowpass tool's calculator: 0.5 dB ripple, then Tab
+            bool asked = false;                                                    // through VSWR and Return Loss, shown rounded, and OK
+            Answering(f =>
+            {
+                if (f is FilterCalcForm)
+                {
+                    Child(Child(f, "Ripple"), "ValueBox").Focus();
+                    Child(Child(f, "Ripple"), "ValueBox").Text = "0.5";
+                    for (int i = 0; i < 3; i++) Call(f, "ProcessDialogKey", Keys.Tab);
+                    return DialogResult.OK;
+                }
+                if (!asked)
+                    f.BeginInvoke((Action)(() => { Call(f, "filterCalculator_Click", null, EventArgs.Empty); ripple = Child(Child(f, "Ripple"), "ValueBox").Text; }));
+                asked = true;
+                return ripple == null ? DialogResult.None : DialogResult.Cancel;
+            }, () => Click("LowpassFilter_Click"));
+            Assert.Equal("500.00 m", ripple);
         }
 
         [Fact]

@@ -45,13 +45,13 @@ namespace NumericalControls
             set { digits = value; ShowValue(); }
         }
 
-        // the value as it is shown; what the user typed once it keeps the control's rules
+        // the full value while the field is unchanged; what the user typed once it keeps the control's rules
         public double? Value
         {
             get
             {
                 double? v;
-                return IsValid() && Parse(ValueBox.Text, out v) ? v : val;
+                return ValueBox.Text != Format(val) && IsValid() && Parse(ValueBox.Text, out v) ? v : val;
             }
             set { val = value; ShowValue(); }
         }
@@ -121,7 +121,11 @@ namespace NumericalControls
         protected override void OnLeave(EventArgs e)
         {
             double? v;
-            if (!IsValid())
+            if (ValueBox.Text == Format(val))
+            {
+                // unchanged: the full value stands
+            }
+            else if (!IsValid())
             {
                 if (!refusing)
                     BeginInvoke((Action)(() => { IsValid(true); ShowValue(); refusing = false; }));
@@ -135,13 +139,6 @@ namespace NumericalControls
                 Value = v;
             }
             base.OnLeave(e);
-        }
-
-        // focus stays on a refused entry, so the click that left it does nothing until the last valid value is back
-        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
-        {
-            e.Cancel = !IsValid();
-            base.OnValidating(e);
         }
     }
 }
