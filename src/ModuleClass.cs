@@ -650,8 +650,8 @@ namespace Receiver_Simulator
 				if (next() != null)
 				{
 					// use the next element inline
-					TempPlan.MinRF_Freq = next().MinRF_Freq;
-					TempPlan.MaxRF_Freq = next().MaxRF_Freq;
+					TempPlan.MinRF_Freq = next().GetPlan().MinRF_Freq;
+					TempPlan.MaxRF_Freq = next().GetPlan().MaxRF_Freq;
 					TempPlan.IF_Freq = null;
 					TempPlan.IF_BW = null;
 					return TempPlan;

@@ -355,6 +355,10 @@ namespace Receiver_Simulator.Tests
             Modules.Items.Insert(0, converter);
             Modules.Items.Add(new ModuleClass { Name = "PostAmp", ModuleDef = ModuleClass.ModDefinition.Elements, ElemList = { MainForm.TheElemList.GetElement(0) } });
             Modules.SelectedIndex = 1;
+            ModuleClass middle = (ModuleClass)Modules.Items[1];
+            AGCAmpClass agc = (AGCAmpClass)middle.ElemList[1];                     // put back in the dialog, without its IP2
+            middle.ElemList.Remove(agc);
+            agc.PointList.ForEach(p => p.IP2 = null);
             double[][] curve = null;
             List<string> seen = new List<string>();
             Exception error = null;
@@ -364,12 +368,13 @@ namespace Receiver_Simulator.Tests
             Answering(f =>                                                         // Edit > Receiver: Edit the module, its Plot > Gain; View Modules
             {
                 if (f is PlotForm) curve = Curve((PlotForm)f);
+                if (!(f is ReceiverModulesListForm || f is ModuleForm)) { seen.Add(f.GetType().Name); return DialogResult.OK; }
                 if (seen.Contains(f.GetType().Name)) return DialogResult.None;
                 seen.Add(f.GetType().Name);
-                if (!(f is ReceiverModulesListForm || f is ModuleForm)) return DialogResult.OK;
-                string[] handlers = f is ModuleForm ? new[] { "PlotGain_Click" } : new[] { "EditModule_Click", "ViewModules_Click" };
+                string[] handlers = f is ModuleForm ? new[] { "PlotGain_Click", "PlotIP2_Click" } : new[] { "EditModule_Click", "ViewModules_Click" };
                 f.BeginInvoke((Action)(() =>
                 {
+                    if (f is ModuleForm) ((ListBox)Child(f, "ElemListBox")).Items.Insert(1, agc);
                     run(() => { foreach (string handler in handlers) Call(f, handler, null, EventArgs.Empty); });
                     f.DialogResult = DialogResult.Cancel;
                 }));
@@ -378,9 +383,11 @@ namespace Receiver_Simulator.Tests
             Application.ThreadException -= caught;
 
             Assert.Null(error);
-            Assert.Equal(new[] { "ReceiverModulesListForm", "ModuleForm", "PlotForm", "ViewModulesForm" }, seen);
+            Assert.Equal(new[] { "ReceiverModulesListForm", "ModuleForm", "PlotForm", "MessageBoxForm", "ViewModulesForm" }, seen);  // Undefined IP2
             Assert.Equal(new[] { 40.0, 0.0 }, new[] { curve[0][1], curve.Last()[1] }.Select(v => Math.Round(v, 3)));  // 10 dB + the AGC amplifier's 30 .. -10 dB
             Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);
+            FreqPlan plan = middle.GetPlan();                                      // it runs at the converter's 1 MHz IF, as the module after it
+            Assert.Equal(new double?[] { 1e6, 1e6 }, new[] { plan.MinRF_Freq, plan.MaxRF_Freq });
         }
 
         [Fact]

@@ -617,6 +617,9 @@ namespace Receiver_Simulator
             double minx, maxx, xincr;
             double temp;
 
+            if (!CheckForm())
+                return;
+            SaveData();
             if (!TheModule.AGCable())
             {
                 MessageBox.Show("No AGC Amplifiers", "Plot Error");
@@ -654,6 +657,9 @@ namespace Receiver_Simulator
             double minx, maxx, xincr;
             double temp;
 
+            if (!CheckForm())
+                return;
+            SaveData();
             if (!TheModule.AGCable())
             {
                 MessageBox.Show("No AGC Amplifiers", "Plot Error");
@@ -691,6 +697,9 @@ namespace Receiver_Simulator
             double minx, maxx, xincr;
             double temp;
 
+            if (!CheckForm())
+                return;
+            SaveData();
             if (!TheModule.AGCable())
             {
                 MessageBox.Show("No AGC Amplifiers", "Plot Error");
@@ -712,6 +721,7 @@ namespace Receiver_Simulator
                 if (Double.IsInfinity((double)BlockList[BlockList.Count - 1].IP2_ratio))
                 {
                     MessageBox.Show("Undefined IP2");
+                    MainForm.TheControlPanel.mancontrolV = temp;
                     return;
                 }
                 else
@@ -734,6 +744,9 @@ namespace Receiver_Simulator
             double minx, maxx, xincr;
             double temp;
 
+            if (!CheckForm())
+                return;
+            SaveData();
             if (!TheModule.AGCable())
             {
                 MessageBox.Show("No AGC Amplifiers", "Plot Error");
@@ -755,6 +768,7 @@ namespace Receiver_Simulator
                 if (Double.IsInfinity((double)BlockList[BlockList.Count - 1].IP3_ratio))
                 {
                     MessageBox.Show("Undefined IP3");
+                    MainForm.TheControlPanel.mancontrolV = temp;
                     return;
                 }
                 else
@@ -777,6 +791,9 @@ namespace Receiver_Simulator
             double minx, maxx, xincr;
             double temp;
 
+            if (!CheckForm())
+                return;
+            SaveData();
             if (!TheModule.AGCable())
             {
                 MessageBox.Show("No AGC Amplifiers", "Plot Error");
@@ -798,6 +815,7 @@ namespace Receiver_Simulator
                 if (Double.IsInfinity((double)BlockList[BlockList.Count - 1].comp_ratio))
                 {
                     MessageBox.Show("Undefined Compression");
+                    MainForm.TheControlPanel.mancontrolV = temp;
                     return;
                 }
                 else
