@@ -650,8 +650,9 @@ namespace Receiver_Simulator
 				if (next() != null)
 				{
 					// use the next element inline
-					TempPlan.MinRF_Freq = next().GetPlan().MinRF_Freq;
-					TempPlan.MaxRF_Freq = next().GetPlan().MaxRF_Freq;
+					FreqPlan NextPlan = next().GetPlan();
+					TempPlan.MinRF_Freq = NextPlan.MinRF_Freq;
+					TempPlan.MaxRF_Freq = NextPlan.MaxRF_Freq;
 					TempPlan.IF_Freq = null;
 					TempPlan.IF_BW = null;
 					return TempPlan;
