@@ -16,15 +16,15 @@ namespace Receiver_Simulator.Tests
         // the header ReceiverModulesListForm and ModuleForm write above the rows
         const string Header = "Block Name\t  Gain (dB)\t    NF (dB)\t   IP2 (dBm)\t  IP3 (dBm)\tComp (dBm)\t       BW";
 
-        // Shows the dialog and presses OK; a refusal's message is answered and the dialog left with Cancel
-        static DialogResult PressOK(Form dialog, out int messages)
+        // Shows the dialog, makes the entry if one is given and presses OK; a refusal's message is answered and the dialog left with Cancel
+        static DialogResult PressOK(Form dialog, out int messages, Action<Form> entry = null)
         {
             int n = 0, ticks = 0;
             DialogResult result = DialogResult.None;
             Answering(f =>
             {
                 if (f != dialog) { n++; return DialogResult.Cancel; }
-                if (ticks++ == 0) f.BeginInvoke((Action)(() => ((Button)f.AcceptButton).PerformClick()));
+                if (ticks++ == 0) f.BeginInvoke((Action)(() => { entry?.Invoke(f); ((Button)f.AcceptButton).PerformClick(); }));
                 return ticks > 8 ? DialogResult.Cancel : DialogResult.None;
             }, () => result = dialog.ShowDialog());
             messages = n;
@@ -69,6 +69,15 @@ namespace Receiver_Simulator.Tests
             int messages;
             Assert.NotEqual(DialogResult.OK, PressOK(limits, out messages));
             Assert.Equal(1, messages);
+            Assert.NotEqual(DialogResult.OK, PressOK(limits, out messages, f =>     // "x" typed in Min X, then a click on OK:
+            {                                                                   // refused once, not by the field and again by OK
+                Control xmin = Field<Control>(f, "XminEdit");
+                f.ActiveControl = xmin;
+                Field<TextBox>(xmin, "ValueBox").Text = "x";
+                f.ActiveControl = (Button)f.AcceptButton;
+            }));
+            Assert.Equal(1, messages);
+            limits.Set_Xmin("Min Frequency", 1e3, 3, "Hz", 5e6);
 
             limits.Set_Xmax("Max Frequency", 1e9, 3, "Hz", 20e6);
             Assert.Equal(DialogResult.OK, PressOK(limits, out messages));

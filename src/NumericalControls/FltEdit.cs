@@ -111,6 +111,7 @@ namespace NumericalControls
                 why = " must be between " + Format(MinVal) + " and " + Format(MaxVal) + " " + UnitsString + ".";
             if (why != null && showMessage)
             {
+                refusing = false;   // this is the message; none comes after it
                 MessageBox.Show(ControlName.TrimEnd(':', ' ') + why, "Invalid Entry");
                 ValueBox.Focus();
             }
@@ -128,7 +129,7 @@ namespace NumericalControls
             else if (!IsValid())
             {
                 if (!refusing)
-                    BeginInvoke((Action)(() => { IsValid(true); ShowValue(); refusing = false; }));
+                    BeginInvoke((Action)(() => { if (refusing) IsValid(true); ShowValue(); refusing = false; }));
                 refusing = true;
             }
             else if (Parse(ValueBox.Text, out v))
