@@ -442,6 +442,9 @@ namespace Receiver_Simulator
 
         private void DemodulatorForm_Load(object sender, EventArgs e)
         {
+            // set this now in case demodulator dialog is entered before signal dialog
+            NomPinEditBox.Value = MyMathClass.VoltsTodBm((double)NomVinEditBox.Value, (double)ZinEditBox.Value);
+
             pin = NominalPin;
             vin = NominalVin;
             zin = InputZ;
@@ -450,9 +453,6 @@ namespace Receiver_Simulator
             vout = NominalVout;
             OldMode = EntryMode;
             DetType = DetectorType;
-
-            // set this now in case demodulator dialog is entered before signal dialog
-            NomPinEditBox.Value = MyMathClass.VoltsTodBm((double)NomVinEditBox.Value, (double)ZinEditBox.Value);
 
             OldFilter = BasebandFilter.clone();
         }

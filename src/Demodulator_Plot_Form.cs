@@ -27,7 +27,7 @@ namespace Receiver_Simulator
                 if (double.IsNaN(value)) OffsetValue.Text = "N/A";
                 else
                 {
-                    if (value < 1.0)
+                    if (Math.Abs(value) < 1.0)
                     {
                         OffsetUnits.Text = "mV";
                         value *= 1000.0;
@@ -123,6 +123,11 @@ namespace Receiver_Simulator
             {
                 xFactor = 1E3;
                 ThePlot.ChartAreas["ChartArea1"].AxisX.Title = "Time (msec)";
+            }
+            else
+            {
+                xFactor = 1.0;
+                ThePlot.ChartAreas["ChartArea1"].AxisX.Title = "Time (sec)";
             }
             SetXLimits(-max*xFactor, max*xFactor);
        }

@@ -464,7 +464,7 @@ namespace Receiver_Simulator
 						for (int i1 = 0; i1 < last_count; i1++)
 						{
 							ImageData new_image = Image_List[i1];
-							double temp_gain = (double)new_image.Gain;
+							double? temp_gain = new_image.Gain;
 							temp_gain = (temp_gain - ((MixerClass)TheElem).ImageRej) ?? temp_gain;
 
 							// add the image rejection of the mixer
@@ -519,7 +519,7 @@ namespace Receiver_Simulator
 						ImageData new_image = Image_List[i];
 						new_image.Gain = null;
 
-						if (fout < (double)fin && flo < (double)fout)
+						if (fout < (double)fin && flo < (double)fin)
 						{
 							// generate the higher image above the IF too
 							Image_List.Add(new ImageData((double)flo - (double)new_image.Frequency, (double?)new_image.Gain));
@@ -1079,6 +1079,8 @@ namespace Receiver_Simulator
 					str = FPConv.Eng(Comp, -2) + "dBm";
 				g.DrawString(str, PlotFont, Brushes.Black, new Point(x2, y3 + 6 * ptFontHeight));
 			}
+			PlotFont.Dispose();
+			graphPen.Dispose();
 		}
 		public override void PlotBlock(PaintEventArgs e, int x, int y, int size)
 		{

@@ -137,6 +137,9 @@ namespace Receiver_Simulator.Tests
                 MainForm.Modified = true;
                 Answering(f => { seen.Add(f.Text); return DialogResult.Cancel; }, () => Call(window, "ExitSimulator_Click", null, EventArgs.Empty));
                 seen.Add(window.Visible);                                          // Cancel stays
+                Answering(f => f.Text == "File has been Modified" ? DialogResult.Yes : DialogResult.Cancel,
+                    () => Call(window, "ExitSimulator_Click", null, EventArgs.Empty));
+                seen.Add(window.Visible);                                          // so does Yes with the Save As dialog cancelled
                 Answering(f => { seen.Add(f.Text); return DialogResult.No; }, () => Call(window, "ExitSimulator_Click", null, EventArgs.Empty));
             };
             user.Start();
@@ -145,7 +148,7 @@ namespace Receiver_Simulator.Tests
 
             Assert.NotSame(main, window);                                          // Main made, showed and ran its own window
             Assert.All(after.Zip(before, (now, old) => now != null && now != old && !now.IsDisposed), Assert.True);
-            Assert.Equal(new object[] { true, "File has been Modified", true, "File has been Modified" }, seen);
+            Assert.Equal(new object[] { true, "File has been Modified", true, true, "File has been Modified" }, seen);
             Assert.True(window.IsDisposed);
         }
 
@@ -157,7 +160,11 @@ namespace Receiver_Simulator.Tests
             MainForm.Modified = true;
             Assert.Equal("File has been Modified", Dialogs("newFileClick", DialogResult.Cancel).Single().Text);
             Assert.Equal(2, Modules.Items.Count);                                  // Cancel keeps it
+            FileName("");                                                          // Yes, then the Save As dialog cancelled keeps it too
+            Answering(f => f.Text == "File has been Modified" ? DialogResult.Yes : DialogResult.Cancel, () => Click("newFileClick"));
+            Assert.Equal(new object[] { 2, true }, new object[] { Modules.Items.Count, MainForm.Modified });
 
+            FileName(path);
             Dialogs("newFileClick", DialogResult.Yes);
             Assert.Equal(new object[] { 0, 0, null, "New File", false }, new object[] { Modules.Items.Count,
                 MainForm.TheElemList.GetListBox().Items.Count, MainForm.ThePSList.GetSupply(0), main.Text, MainForm.Modified });
@@ -179,6 +186,11 @@ namespace Receiver_Simulator.Tests
             Click("SaveReceiver_Click");
             Assert.True((bool)Call(main, "ReadFile", path));                      // the receiver, with both sets of elements
             Assert.Equal(2 * Kinds.Length, MainForm.TheElemList.GetListBox().Items.Count);
+
+            File.WriteAllBytes(library, saved.Take(saved.Length / 2).ToArray());   // a library cut short is refused, the elements stay
+            Pick("ReadLibrary_Click", library);
+            Assert.Equal(2 * Kinds.Length, MainForm.TheElemList.GetListBox().Items.Count);
+            File.WriteAllBytes(library, saved);
 
             Pick("OpenFile_Click", library);                                       // a library is not a receiver
             Assert.Equal("New File", main.Text);
@@ -291,8 +303,9 @@ namespace Receiver_Simulator.Tests
             }, () => { Click("DisplayReceiverModules_Click"); Click("displayBlockDiagram_Click"); Click("displayLevelsDiagram_Click"); });
 
             Assert.Equal(new[] { "ViewModulesForm: Receiver Name", "blockDiagram: Receiver Name", "blockDiagram: Receiver Name" }, seen);
-            // 10 + 10 (AGC at 5 V) + 0 - 7 + 0 dB: -50 dBm in gives -37 dBm; the levels run from the -100 dBm minimum to the -20 dBm maximum
-            Assert.Equal(new[] { 13.0, -37.0, -50.0, 13.0, -87.0, -20.0 }, figures.Select(x => Math.Round(x, 1)));
+            // 10 + 10 (AGC at 5 V) + 0 - 7 + 0 dB: -50 dBm in gives -37 dBm; the levels run from the -100 dBm minimum,
+            // and the -50 dBm signal stands while they are shown
+            Assert.Equal(new[] { 13.0, -37.0, -50.0, 13.0, -87.0, -50.0 }, figures.Select(x => Math.Round(x, 1)));
             Assert.Equal(-50.0, MainForm.TheSignal.level);                         // and put the level back
 
             Click("ViewPowerSupplyRequirements_Click");                           // the supply's users, module by module
@@ -341,6 +354,13 @@ namespace Receiver_Simulator.Tests
                 Assert.Equal(job.Value.Select(v => Math.Round(v, 3)), new[] { curve[0][1], curve.Last()[1] }.Select(v => Math.Round(v, 3)));
             }
             Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);               // the manual voltage is put back
+            AGCAmpClass agc = (AGCAmpClass)MainForm.TheElemList.GetElement(1);
+            agc.PointList.ForEach(p => p.IP2 = p.IP3 = p.Comp_1dB = null);
+            foreach (string job in new[] { "PlotIP2_Click", "PlotIP3_Click", "PlotCompression_Click" })
+            {
+                Assert.Null(Plotted(job));                                         // undefined: a message, no plot,
+                Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);           // and the voltage put back
+            }
             Modules.Items.Cast<ModuleClass>().Single().ElemList.Add(MainForm.TheElemList.GetElement(6));    // a bandwidth for Signal to Noise
             Assert.NotNull(Plotted("PlotSNR_Click"));                              // and by the sweep of Signal to Noise
             Assert.Equal(5.0, MainForm.TheControlPanel.mancontrolV);
@@ -401,6 +421,44 @@ namespace Receiver_Simulator.Tests
             Assert.Equal(new[] { "Desired Signal\t10.000 MHz\t      Rejection", "", "\t12.000 MHz\t      20.00 dB" }, Lines(lists[0]).Skip(2));
             // 7 dBm LO at 11 MHz, less 30 dB mixer, 25 dB AGC amplifier and 20 dB amplifier isolation
             Assert.Equal("Leakage\t-68.0 dBm at 11.00000 MHz", Lines(lists[1])[2]);
+
+            // a converter given by its parameters after the mixer's module, 1 MHz to 455 kHz: its image too, with no gains known
+            Modules.Items.Add(new ModuleClass { Name = "IF Converter", ModuleDef = ModuleClass.ModDefinition.Parameters, Converter = true,
+                ConvType = ModConvType.SingleFreq, IF_Freq = 455e3, RF_Min = 1e6, Gain = 10 });
+            Click("ImageRejection_Click");
+            Assert.Equal(new[] { "Desired Signal\t10.000 MHz\t      Rejection", "", "\t9.090 MHz", "\t12.000 MHz", "\t12.910 MHz" },
+                Lines(Application.OpenForms.OfType<GenericListForm>().Last()).Skip(2));
+        }
+
+        [Fact]
+        public void ControlPanelCancelPutsBackTheTuning()
+        {
+            ModuleClass module = BuildReceiver();
+            Answering(f =>                                                         // 20 MHz typed and left, then Cancel
+            {
+                ((FltEdit)Child(f, "TunedFreq")).Value = 20e6;
+                Call(f, "TunedFreq_Leave", null, EventArgs.Empty);
+                return DialogResult.Cancel;
+            }, () => Click("ControlPanel_Click"));
+            Assert.Equal(new[] { 10e6, 10e6 }, new[] { MainForm.TheControlPanel.ftune, module.fin });
+        }
+
+        [Fact]
+        public void AGCDetectorInvertsItsLawAndKeepsToItsRails()
+        {
+            AGCDetectorForm detector = MainForm.TheAGCDetector;
+            ((FltEdit)Child(detector, "MinVout")).Value = -1;                      // 1 V in gives 1 V out, 10 V at most
+            foreach (string law in new[] { "LinearDetBtn", "LogDetBtn" })          // the input power for the voltage that 2 V in gives
+            {
+                ((RadioButton)Child(detector, law)).Checked = true;
+                Assert.Equal(MyMathClass.VoltsTodBm(2, MainForm.TheDemodulator.InputZ), detector.inputPower(detector.CalcVagc(2)), 9);
+            }
+
+            ((RadioButton)Child(detector, "LinearDetBtn")).Checked = true;         // a strong signal's attack step stops at the rail
+            ((RadioButton)Child(MainForm.TheControlPanel, "AGCBtn")).Checked = true;
+            MainForm.TheControlPanel.mancontrolV = 9.9;
+            detector.prepareTimeAnalysis();
+            Assert.Equal(10.0, detector.processSignal(1e-4, new ComplexMath.Complex(100, 0)), 9);
         }
 
         [Fact]
@@ -423,6 +481,9 @@ namespace Receiver_Simulator.Tests
             Assert.Equal(13.0103 - 10 - 120, ber[0][0], 1);
             Assert.Equal(1, 0.5 * MyMathClass.erfc(Math.Sqrt(R(ber[0][0] - noise - 43.0103))) / ber[0][1], 6);
             Assert.InRange(ber.Last()[1], 0, 1e-29);
+
+            Answering(f => { ((RadioButton)Child(f, "PMBtn")).PerformClick(); return DialogResult.OK; }, () => Click("InputSignal_Click"));
+            Assert.Equal(5 * Math.PI / 180 * MainForm.TheSignal.modulationFrequency, MainForm.TheSignal.Deviation, 9);  // PM: 5 degrees peak
         }
 
         [Fact]
@@ -558,6 +619,38 @@ namespace Receiver_Simulator.Tests
                 Assert.Equal(ranges[i], new[] { curve[0][0], curve.Last()[0] }.Select(x => Math.Round(x)));
                 Assert.All(curve, p => Assert.Equal(responses[i](p[0]), p[1], 9));
             }
+        }
+
+        [Fact]
+        public void FilterCalculatorRefusesABadEntryAndHandsBackTheCutoff()
+        {
+            List<string> seen = new List<string>();
+            bool typed = false;
+            Answering(f =>                                                         // the highpass tool: "abc" in Cutoff, then Calculate
+            {
+                if (!(f is HPFForm)) { seen.Add(f.GetType().Name); return DialogResult.OK; }
+                if (!typed)
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Child(Child(f, "Cutoff"), "ValueBox").Text = "abc";
+                        Call(f, "filterCalculator_Click", null, EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
+                typed = true;
+                return DialogResult.None;
+            }, () => Click("HighpassFilter_Click"));
+            Assert.Equal(new[] { "MessageBoxForm" }, seen);                        // refused before the calculator opens
+
+            HPFForm hpf = new HPFForm(new HPFClass { Cutoff = 10e6, Poles = 3, Acutoff = 1.0 });   // cut off at 1 dB: OK unchanged keeps it
+            Answering(f => DialogResult.OK, () => Call(hpf, "filterCalculator_Click", null, EventArgs.Empty));
+            Assert.Equal(1.0, hpf.cutoff / 10e6, 9);
+            hpf.Dispose();
+
+            LPFForm lpf = new LPFForm(new LPFClass("LPF", "", 10e6, 0.1, 3));      // Chebyshev with no cutoff attenuation: a new ripple frequency
+            Answering(f => { ((FltEdit)Child(f, "Fripple")).Value = 12e6; return DialogResult.OK; },
+                () => Call(lpf, "filterCalculator_Click", null, EventArgs.Empty));
+            Assert.Equal(12e6, lpf.cutoff);
+            lpf.Dispose();
         }
 
         [Fact]

@@ -37,6 +37,8 @@ namespace Conversions
         // power ratio as dB text
         public static string Convert_dB(double? ratio)
         {
+            if (ratio == null)
+                return "";
             return Eng(10.0 * Math.Log10((double)ratio), -2);
         }
     }

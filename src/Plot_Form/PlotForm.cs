@@ -221,7 +221,7 @@ namespace Plot_Form
                             double y = PlotFunc(f); // y value if response function at that x location
                             if (double.IsNaN(MinYData))
                                 MaxYData = MinYData = y;
-                            if (y < MinYData)
+                            if (y <= MinYData)
                             {
                                 if (ThePlot.ChartAreas["ChartArea1"].AxisY.IsLogarithmic && y <= 0)
                                 {
@@ -306,7 +306,7 @@ namespace Plot_Form
                     for (int j = 0; j <= Points; j++, f *= step) // do each pixel-size step
                     {
                         double y = PlotFunc(f); // amplitude at that frequency
-                        if (y < MinYData)
+                        if (y <= MinYData)
                         {
                             if (ThePlot.ChartAreas["ChartArea1"].AxisY.IsLogarithmic && y <= 0)
                             {
@@ -330,8 +330,8 @@ namespace Plot_Form
             { // otherwise use data limits unless they are equal or there is no data
                 Y_Axis_Min = MinYData;
                 Y_Axis_Max = MaxYData;
-                if (MinYData == MaxYData)
-                    if (MinYData == 0)
+                if (MinYData == MaxYData || double.IsNaN(MinYData))
+                    if (MinYData == 0 || double.IsNaN(MinYData))
                     {
                         Y_Axis_Min = -1.0;
                         Y_Axis_Max = 1.0;
@@ -539,7 +539,7 @@ namespace Plot_Form
         {
             int screen_groups = Height / 55;
 
-            double PrelimInterval = (Y_Axis_Max - Y_Axis_Min) / (screen_groups * y_scale_factor);
+            double PrelimInterval = Math.Abs(Y_Axis_Max - Y_Axis_Min) / (screen_groups * y_scale_factor);
 
             double scale = 100;
             for (; ; )
@@ -583,7 +583,9 @@ namespace Plot_Form
                     ExactRatio = 4.0;
                 else if (ExactRatio >= 2.5)
                     ExactRatio = 3.0;
-                else ExactRatio = 2.0;
+                else if (ExactRatio >= 1.5)
+                    ExactRatio = 2.0;
+                else ExactRatio = 1.0;
             }
             else
             {
@@ -923,6 +925,7 @@ namespace Plot_Form
 
             // Draw a string with specified size
             ev.Graphics.DrawString("Chart Name", printFont, System.Drawing.Brushes.Black, ev.MarginBounds.Width / 2, ev.MarginBounds.Y / 2);
+            printFont.Dispose();
   
             // Print the chart
             System.Drawing.Rectangle rectChart = new System.Drawing.Rectangle(ev.MarginBounds.X, ev.MarginBounds.Y, ev.MarginBounds.Width, ev.MarginBounds.Height);
@@ -937,6 +940,7 @@ namespace Plot_Form
             MyPrintDocument.DefaultPageSettings.Landscape = true; // Set print document to landscape mode
             System.Drawing.Printing.Margins m = new System.Drawing.Printing.Margins(50, 50, 100, 50); // set small margins for print
             MyPrintDocument.DefaultPageSettings.Margins = m;
+            ThePlot.Printing.PrintDocument.PrintPage -= pd_PrintPage; // once, however often Print is used
             ThePlot.Printing.PrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pd_PrintPage); // Add print page event
 
             // Register the chart print document with the print dialog

@@ -141,7 +141,10 @@ namespace Receiver_Simulator
                     (Filter.Ac != null || Acutoff.Value != Adef)))
                 {
                     double ac = (double)Acutoff.Value;
-                    Filter.Fc = (double)Fcutoff.Value / BW_frac((double)Acutoff.Value, Adef, Filter.n);
+                    if (Ftype == fltr_type.LPF)
+                        Filter.Fc = (double)Fcutoff.Value / BW_frac((double)Acutoff.Value, Adef, Filter.n);
+                    else
+                        Filter.Fc = (double)Fcutoff.Value * BW_frac((double)Acutoff.Value, Adef, Filter.n);
                     Filter.Ac = ac;
                     changed = true;
                 }
@@ -151,7 +154,7 @@ namespace Receiver_Simulator
                 if (Filter.Fc != (double)Fripple.Value)
                 {
                     Filter.Fc = (double)Fripple.Value;
-                    Filter.Ac = (double)Acutoff.Value;
+                    Filter.Ac = Acutoff.Value;
                     changed = true;
                 }
             }
@@ -252,7 +255,7 @@ namespace Receiver_Simulator
 
         private void Acutoff_Leave(object sender, System.EventArgs e)
         {
-            if (!Fcutoff.IsValid(false)) return;
+            if (!Acutoff.IsValid(false)) return;
             if (Ripple.Value == 0 && Acutoff.Value == null)
                 return;
             if (Acutoff.Value == null && Ripple.Value != 0)
@@ -348,8 +351,8 @@ namespace Receiver_Simulator
 
             if (Ftype == fltr_type.LPF) h = "Lowpass "; else h = "Highpass ";
             if (rip == 0.0) Text = h + "Butterworth Filter"; else Text = h + "Chebyshev Filter";
-            if (rip > Acutoff.Value) Acutoff.Value = Ripple.Value;
-            if (rip > 0.0) Acutoff.MinVal = (double)Ripple.Value; else Acutoff.MinVal = Min_Ac;
+            if (rip > Acutoff.Value) Acutoff.Value = rip;
+            if (rip > 0.0) Acutoff.MinVal = rip; else Acutoff.MinVal = Min_Ac;
             if (rip > Max_ripple)
             {
                 Ripple.MaxVal = Max_as;

@@ -73,7 +73,7 @@ namespace Receiver_Simulator
         private void AGCResponseLimitsForm_Activated(object sender, EventArgs e)
         {
             updateForm();
-            OKBtn.Enabled = true;
+            OKBtn.Enabled = attack == null || !attack.IsAlive;
         }
 
         private void AGCResponseLimitsForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -134,8 +134,8 @@ namespace Receiver_Simulator
                 return false;
             else
             {
-                initialLevel = TheFile.ReadDouble();
-                finalLevel = TheFile.ReadDouble();
+                initialLevel_ = initialLevel = TheFile.ReadDouble();
+                finalLevel_ = finalLevel = TheFile.ReadDouble();
                 endTime_ = endTime = TheFile.ReadDouble();
                 plotVariable = (AGCPlotVariable)TheFile.ReadInt32();
                 if (FileVersion > 9)

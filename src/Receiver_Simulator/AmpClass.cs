@@ -78,7 +78,8 @@ namespace Receiver_Simulator
         {
             BlockData theData = base.GenerateBlock();
             theData.gain_ratio = MyMathClass.Ratio(Gain);
-            theData.isol_ratio = theData.NF_ratio = MyMathClass.Ratio(NF);
+            theData.NF_ratio = MyMathClass.Ratio(NF);
+            theData.isol_ratio = Isolation == null ? null : (double?)MyMathClass.Ratio((double)Isolation);
             if (IP2 == null)
                 theData.IP2_ratio = null;
             else

@@ -95,6 +95,7 @@ namespace Receiver_Simulator {
             Dialog.Show();
         }
         private void filterCalculator_Click(object sender, EventArgs e) {
+            if (!CheckForm()) return;
             FilterCalcForm.fltr_parms fp = new FilterCalcForm.fltr_parms();
             fp.Ftype = FilterCalcForm.fltr_type.LPF;
             fp.Fc = cutoff;

@@ -70,6 +70,7 @@ namespace Receiver_Simulator
                         SaveReceiverAs_Click(sender, e);
                     else
                         SaveFile(NameOfFile);
+                    if (Modified) return;       // Save As cancelled
                 }
             }
             NewFile();
@@ -95,6 +96,7 @@ namespace Receiver_Simulator
                         SaveReceiverAs_Click(sender, e);
                     else
                         SaveFile(NameOfFile);
+                    if (Modified) return;       // Save As cancelled
                 }
             }
             OpenFileDialog.Filter = "rcv files (*.rcv)|*.rcv";
@@ -157,6 +159,7 @@ namespace Receiver_Simulator
                     Text = temp.Remove(temp.Length - 4);
                 else
                     Text = temp;
+                ShortFileName = Text;
             }
         }
 
@@ -217,9 +220,8 @@ namespace Receiver_Simulator
                     MessageBox.Show("Not a Valid Receiver File", "Error During Read");
                     return;
                 }
+                Modified = true;
             }
-
-            Modified = true;
         }
 
         private void ExitSimulator_Click(object sender, EventArgs e)
@@ -551,6 +553,10 @@ namespace Receiver_Simulator
                 FS.Close();
                 return false;
             }
+            finally
+            {
+                FS.Close();
+            }
 
             FS.Close();
             Modified = false;
@@ -582,9 +588,9 @@ namespace Receiver_Simulator
                 FS.Close();
                 return false;
             }
+            ElemListForm TempElemForm = TheElemList;       // save locally
             try
             {
-                ElemListForm TempElemForm = TheElemList;       // save locally
                 TheElemList = new ElemListForm();
                 int FileVersion = FS.ReadInt32();
                 if (!TheElemList.Read(FileVersion, FS))
@@ -602,6 +608,7 @@ namespace Receiver_Simulator
             catch (SystemException)
             {
                 FS.Close();
+                TheElemList = TempElemForm;      // restore
                 return false;
             }
             FS.Close();
@@ -762,6 +769,7 @@ namespace Receiver_Simulator
                         SaveReceiverAs_Click(sender, e);
                     else
                         SaveFile(NameOfFile);
+                    e.Cancel = Modified;        // Save As cancelled
                 }
             }
         }

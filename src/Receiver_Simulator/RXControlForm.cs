@@ -60,10 +60,10 @@ namespace Receiver_Simulator {
             MinV = MinCntrlV.Value.Value;
             MaxV = MaxCntrlV.Value.Value;
             ManV = ManCntrlV.Value.Value;
+            GainMode = AGCMode;
             if (MainForm.TheModuleListForm.AGCable()) {
                 ControlVoltageGroup.Enabled = true;
                 GainControlGroup.Enabled = true;
-                GainMode = AGCMode;
             } else {
                 ControlVoltageGroup.Enabled = false;
                 GainControlGroup.Enabled = false;
@@ -87,7 +87,6 @@ namespace Receiver_Simulator {
         }
 
         private void RXControlForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
-            MainForm.TheModuleListForm.SetModuleFrequencies(ftune);
             if (DialogResult == System.Windows.Forms.DialogResult.Cancel) {
                 TunedFreq.Value = Freq;
                 MinCntrlV.Value = MinV;
@@ -102,6 +101,7 @@ namespace Receiver_Simulator {
                 if (MainForm.TheModuleListForm.AGCable())
                     if (AGCMode != GainMode) MainForm.Modified = true;
             }
+            MainForm.TheModuleListForm.SetModuleFrequencies(ftune);
         }
 
         private void HelpBtn_Click(object sender, System.EventArgs e) {

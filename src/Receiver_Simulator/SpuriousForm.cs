@@ -68,14 +68,13 @@ namespace Receiver_Simulator
             {
                 for (int rf = 1; rf <= RFHighLimit; rf++)
                 {
-                    if (rf == 1 && lo == 1)
-                        continue;
                     string name = "LO" + lo + " RF" + rf;
                     if (lo == 0)
                         AddPoint(name, lo, f, ifreq / rf);
                     else
                     {
-                        AddPoint(name, lo, f, Math.Abs(lo * f + side * (lo - 1) * ifreq) / rf);
+                        if (rf != 1 || lo != 1)     // (1,1) is the wanted response; its image is a spur
+                            AddPoint(name, lo, f, Math.Abs(lo * f + side * (lo - 1) * ifreq) / rf);
                         AddPoint(name + " image", lo, f, Math.Abs(lo * f + side * (lo + 1) * ifreq) / rf);
                     }
                 }

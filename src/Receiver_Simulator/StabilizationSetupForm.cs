@@ -56,7 +56,7 @@ namespace Receiver_Simulator
         private void StabilizationSetupForm_Activated(object sender, EventArgs e)
         {
             IQGroupBox.Enabled = MainForm.TheSignal.isComplex();   // only a complex signal has a Q part
-            OKBtn.Enabled = true;
+            OKBtn.Enabled = demodulation == null || !demodulation.IsAlive;
         }
 
         private void StabilizationSetupForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -110,7 +110,7 @@ namespace Receiver_Simulator
             else if (order <= 8)
                 freq_range = 2.5 * bandwidth + Math.Abs(offset);
             else if (order <= 10)
-                freq_range = 1 * bandwidth + Math.Abs(offset);
+                freq_range = 2 * bandwidth + Math.Abs(offset);
             else if (order <= 16)
                 freq_range = 1.5 * bandwidth + Math.Abs(offset);
             else
@@ -149,6 +149,8 @@ namespace Receiver_Simulator
 
         private void FilterCalculator_Click(object sender, EventArgs e)
             {
+            if (!CheckForm())
+                return;
             FilterCalcForm.fltr_parms fparms = new FilterCalcForm.fltr_parms();
             fparms.Ftype = FilterCalcForm.fltr_type.BPF;
             fparms.Fc = bandwidth;
@@ -194,7 +196,7 @@ namespace Receiver_Simulator
 
         bool CheckForm()
             {
-            return fo.IsValid(true) && BW.IsValid(true) && Ripple.IsValid(true) && Loss.IsValid(true)
+            return fo.IsValid(true) && fOffset.IsValid(true) && BW.IsValid(true) && Ripple.IsValid(true) && Loss.IsValid(true)
                 && Ultimate.IsValid(true) && Resonators.IsValid(true) && Zin.IsValid(true);
             }
 

@@ -278,8 +278,8 @@ namespace Receiver_Simulator
       if (IntegratorBtn.Checked) return nominalPin;
 
       if (LinearDetBtn.Checked)
-        return MyMathClass.VoltsTodBm(Vagc * nominalVin / nominalVout, MainForm.TheDemodulator.InputZ);
-      return (Math.Pow(Vagc / (nominalVout * gainslope), 10) * nominalVin);
+        return MyMathClass.VoltsTodBm((Vagc - minimumVout) * nominalVin / (nominalVout - minimumVout), MainForm.TheDemodulator.InputZ);
+      return MyMathClass.VoltsTodBm(Math.Pow(10, (Vagc - nominalVout) / (20 * gainslope)) * nominalVin, MainForm.TheDemodulator.InputZ);
     }
     /// <summary>
     /// Write output file
@@ -365,10 +365,10 @@ namespace Receiver_Simulator
           // subtract decreasing TC
           delta -= (timeStep / decayTC) * curV * (nominalVout - minimumVout) / p0;
           // check rails
-          if (Vagc > maximumVout)
-            Vagc = maximumVout;
-          if (Vagc < minimumVout)
-            Vagc = minimumVout;
+          if (Vagc + delta > maximumVout)
+            delta = maximumVout - Vagc;
+          if (Vagc + delta < minimumVout)
+            delta = minimumVout - Vagc;
         }
         else
         {
@@ -379,10 +379,10 @@ namespace Receiver_Simulator
           // subtract decreasing TC
           delta -= (timeStep / decayTC) * (Vagc - minimumVout);
           // check rails
-          if (Vagc > maximumVout)
-            Vagc = maximumVout;
-          if (Vagc < minimumVout)
-            Vagc = minimumVout;
+          if (Vagc + delta > maximumVout)
+            delta = maximumVout - Vagc;
+          if (Vagc + delta < minimumVout)
+            delta = minimumVout - Vagc;
         }
       }
       else

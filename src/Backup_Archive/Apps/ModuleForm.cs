@@ -479,6 +479,7 @@ namespace Receiver_Simulator
             showform.DispBlock();
             if(showform.Valid())
                 showform.ShowDialog(this);
+            showform.Dispose();
         }
 
         private void ViewLevelsDiagram_click(object sender, EventArgs e)
@@ -488,6 +489,7 @@ namespace Receiver_Simulator
             showform.DispLevels();
             if (showform.Valid())
                 showform.ShowDialog(this);
+            showform.Dispose();
         }
 
         private void SummaryBlockAnalysis_Click(object sender, EventArgs e)
@@ -1426,6 +1428,7 @@ namespace Receiver_Simulator
                 MinSpurFreq = SpurLimitGet.getspurMin();
                 MaxSpurFreq = SpurLimitGet.getspurMax();
             }
+            SpurLimitGet.Dispose();
             SpursForm.Text = "Single Signal Spurious Susceptibility List";
             SpursForm.AddTab(5);
             SpursForm.AddTab(25);

@@ -149,6 +149,7 @@ namespace Receiver_Simulator
 
 		private void filterCalculator_Click(object sender, EventArgs e)
 		{
+			if (!CheckForm()) return;
 			FilterCalcForm.fltr_parms p = new FilterCalcForm.fltr_parms();
 
 			// Establish "new" filter type

@@ -124,6 +124,7 @@ namespace Receiver_Simulator
             }
             ViewModulesForm theForm = new ViewModulesForm(null);
             if (theForm.Valid()) theForm.ShowDialog(this);
+            theForm.Dispose();
         }
 
         /// <summary>
@@ -141,6 +142,7 @@ namespace Receiver_Simulator
             blockDiagram theForm = new blockDiagram(null);
             theForm.DispBlock();
             if (theForm.Valid()) theForm.ShowDialog(this);
+            theForm.Dispose();
         }
         /// <summary>
         /// Event code to display diagram of levels
@@ -160,6 +162,7 @@ namespace Receiver_Simulator
             blockDiagram theForm = new blockDiagram(null);
             theForm.DispLevels();
             if (theForm.Valid()) theForm.ShowDialog(this);
+            theForm.Dispose();
 
             MainForm.TheControlPanel.mancontrolV = oldControlV;
             MainForm.TheSignal.level = oldLevel;
@@ -1050,6 +1053,7 @@ namespace Receiver_Simulator
                         TheBlockList[i].IP2_ratio == null)
                     {
                         MessageBox.Show("Undefined Second Order Intercept\n" + TheBlockList[i].TheBlock.Name, "AGC Amp Error");
+                        MainForm.TheControlPanel.mancontrolV = oldControlV;
                         return;
                     }
                 BlockClass.Cascade(TheBlockList, BlockData.CascadeType.simple);
@@ -1103,6 +1107,7 @@ namespace Receiver_Simulator
                         TheBlockList[i].IP3_ratio == null)
                     {
                         MessageBox.Show("Undefined Third Order Intercept\n" + TheBlockList[i].TheBlock.Name, "AGC Amp Error");
+                        MainForm.TheControlPanel.mancontrolV = oldControlV;
                         return;
                     }
                 BlockClass.Cascade(TheBlockList, BlockData.CascadeType.simple);
@@ -1156,6 +1161,7 @@ namespace Receiver_Simulator
                         TheBlockList[i].comp_ratio == null)
                     {
                         MessageBox.Show("Undefined 1 dB Compression\n" + TheBlockList[i].TheBlock.Name, "AGC Amp Error");
+                        MainForm.TheControlPanel.mancontrolV = oldControlV;
                         return;
                     }
                 BlockClass.Cascade(TheBlockList, BlockData.CascadeType.simple);

@@ -394,7 +394,7 @@ namespace Receiver_Simulator
         private double? isol(double Vcontrol)
         {
             if (Isol == null) return null;
-            return MyMathClass.Ratio((double)Isol);
+            return Isol;      // dB, as the other parameters; GenerateBlock takes the ratio
         }
 
         private double? CompPoint_1dB(double Vcontrol)

@@ -139,7 +139,11 @@ namespace Receiver_Simulator
                 noise = new Noise(0.5 / DeltaT, MyMathClass.dB(BlockList[BlockList.Count-1].NF_ratio),25.0);
 
                 if (MainForm.TheModuleListForm.prepareTimeAnalysis())
+                {
+                    MainForm.TheSignal.level = lastLevel;
+                    MainForm.TheControlPanel.mancontrolV = manualControlVoltage;
                     return;
+                }
                 MainForm.TheAGCDetector.prepareTimeAnalysis();
                 MainForm.TheDemodulator.prepareTimeAnalysis();
                 plotList = new List<realPoint>();
@@ -153,6 +157,8 @@ namespace Receiver_Simulator
                     if (abort)
                     {
                         progressForm.Close();
+                        MainForm.TheSignal.level = lastLevel;
+                        MainForm.TheControlPanel.mancontrolV = manualControlVoltage;
                         return;
                     }
 
@@ -303,7 +309,10 @@ namespace Receiver_Simulator
                 noise = new Noise(0.5 / dT, MyMathClass.dB(BlockList[BlockList.Count-1].NF_ratio) , 25.0);
 
                 if (MainForm.TheModuleListForm.prepareTimeAnalysis())
+                {
+                    MainForm.TheControlPanel.mancontrolV = manualControlVoltage;
                     return;
+                }
 
                 MainForm.TheAGCDetector.prepareTimeAnalysis();
 
@@ -343,6 +352,7 @@ namespace Receiver_Simulator
                     if (abort)
                     {
                         progressForm.Close();
+                        MainForm.TheControlPanel.mancontrolV = manualControlVoltage;
                         return;
                     }
                     progressForm.setProgressBar((double)(cycle + stabilizationCycles) / (double)(cycles + stabilizationCycles));

@@ -206,6 +206,7 @@ namespace Receiver_Simulator
                 // First run at maximum gain and minimum input level
                 // Calculate the Max Gain Cumulative because we don't display it over the interval
 
+                double oldLevel = MainForm.TheSignal.level, oldControlV = MainForm.TheControlPanel.mancontrolV;     // put back below
                 MainForm.TheSignal.level = MinPower;
                 MainForm.TheControlPanel.setGain();
 
@@ -243,6 +244,8 @@ namespace Receiver_Simulator
                 }
 
                 BlockClass.Cascade(MinGainLevelsCumulative, BlockData.CascadeType.cumulative);
+                MainForm.TheSignal.level = oldLevel;
+                MainForm.TheControlPanel.mancontrolV = oldControlV;
             }
 
             return true;
@@ -387,6 +390,8 @@ namespace Receiver_Simulator
                 offScreenDC.DrawString("    Infinity", font, Brushes.Black, new Point(x + ValueStartingX, cumulativeoffsetY + (5 * yinc)));
             else
                 offScreenDC.DrawString(FPConv.Convert_dB(thisCumBlock.comp_ratio) + "dBm", font, Brushes.Black, new Point(x + ValueStartingX, cumulativeoffsetY + (5 * yinc)));
+            font.Dispose();
+            pen.Dispose();
         }
 
         // Paint block value cross section
@@ -509,7 +514,7 @@ namespace Receiver_Simulator
                 offScreenDC.DrawString(FPConv.Eng(vrms, 2) + "V RMS", font, Brushes.Black, new Point(x + ValueStartingX - BlockWidth, offsetY + yinc));
                 offScreenDC.DrawString(FPConv.Eng(vrms * sqrt8, 2) + "V PtoP", font, Brushes.Black, new Point(x + ValueStartingX - BlockWidth, offsetY + (2 * yinc)));
 
-                double numdB = prevMaxGainCumBlock.Pout - Pin + 10 * Math.Log10(thisMaxGainSummBlock.Zload / Zsource);
+                double numdB = prevMaxGainCumBlock.Pout - MinPower + 10 * Math.Log10(thisMaxGainSummBlock.Zload / Zsource);
 
                 offScreenDC.DrawString(FPConv.Eng(numdB, -2) + "dB", font, Brushes.Black, new Point(x + ValueStartingX - BlockWidth, offsetY + (3 * yinc)));
 
@@ -524,7 +529,7 @@ namespace Receiver_Simulator
                     offScreenDC.DrawString(FPConv.Eng(vrms, 2) + "V RMS", font, Brushes.Black, new Point(x + ValueStartingX - BlockWidth, offsetY + (6 * yinc)));
                     offScreenDC.DrawString(FPConv.Eng(vrms * sqrt8, 2) + "V PtoP", font, Brushes.Black, new Point(x + ValueStartingX - BlockWidth, offsetY + (7 * yinc)));
 
-                    numdB = 10 * Math.Log10((prevMaxGainCumBlock.gain_ratio * Zsource) / thisMaxGainSummBlock.Zload);
+                    numdB = 10 * Math.Log10((prevMaxGainCumBlock.gain_ratio * thisMaxGainSummBlock.Zload) / Zsource);
                     offScreenDC.DrawString(FPConv.Eng(numdB, -2) + "dB", font, Brushes.Black, new Point(x + ValueStartingX - BlockWidth, offsetY + (8 * yinc)));
                 }
             }
@@ -567,7 +572,7 @@ namespace Receiver_Simulator
                 offScreenDC.DrawString(FPConv.Eng(vrms, 2) + "V RMS", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (6 * yinc)));
                 offScreenDC.DrawString(FPConv.Eng(vrms * sqrt8, 2) + "V PtoP", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (7 * yinc)));
 
-                value = 10 * Math.Log10((MinPowerCumBlock.gain_ratio * Zsource) / thisMaxGainSummBlock.Zload);
+                value = 10 * Math.Log10((MinPowerCumBlock.gain_ratio * thisMaxGainSummBlock.Zload) / Zsource);
                 offScreenDC.DrawString(FPConv.Eng(value, -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (8 * yinc)));
 
                 value = 10 * Math.Log10(MinGainCumBlock.gain_ratio);
@@ -580,6 +585,8 @@ namespace Receiver_Simulator
                 if (stage == MaxGainLevelsSummary.Count)    // Show the last total dB gain for the modules
                     offScreenDC.DrawString(FPConv.Eng(10 * Math.Log10(thisMaxGainCumBlock.gain_ratio / MinPowerCumBlock.gain_ratio), -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, ValuesoffsetY + (7 * yinc)));
             }
+            font.Dispose();
+            pen.Dispose();
         }
         
         private void resize(object sender, EventArgs e)

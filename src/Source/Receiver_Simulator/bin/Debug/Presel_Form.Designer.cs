@@ -113,6 +113,7 @@ namespace Receiver_Simulator
 			}
 			double fc;
 			fc = (double)(double)g.value;
+			g.Dispose();
 			fil_bw = 0.01 * (double)bandwidth * fc;
 
 			if (Resonators.Value == 1)
@@ -144,6 +145,7 @@ namespace Receiver_Simulator
 			}
 			double fc;
 			fc = (double)(double)g.value;
+			g.Dispose();
 			fil_bw = 0.01 * (double)bandwidth * fc;
 
 			MHz = 1.5f * fil_bw;
