@@ -550,7 +550,6 @@ namespace Receiver_Simulator
             }
             catch (SystemException)
             {
-                FS.Close();
                 return false;
             }
             finally
@@ -558,7 +557,6 @@ namespace Receiver_Simulator
                 FS.Close();
             }
 
-            FS.Close();
             Modified = false;
             return true;
         }

@@ -393,7 +393,6 @@ namespace Receiver_Simulator
 
         private double? isol(double Vcontrol)
         {
-            if (Isol == null) return null;
             return Isol;      // dB, as the other parameters; GenerateBlock takes the ratio
         }
 

@@ -69,7 +69,7 @@ namespace Receiver_Simulator
         public double PercentMod { get { return (double)ModDepth.Value; } }
         public double ModulationDepth { get { return (double)ModDepth.Value / 100.0; } }
         public double FM_Deviation { get { return (double)PeakDev.Value; } }
-        public double PM_Deviation { get { return (double)PeakAngle.Value * Math.PI / 180.0 * (double)ModFreq.Value; } }
+        public double PM_Deviation { get { return (double)PeakAngle.Value * Math.PI / 180.0 * (double)ModFreq.Value; } }   // peak angle in degrees
         public double dataRate { get { return (double)DataRate.Value; } }
         public double DigitalDeviation { get { return (double)DataDev.Value; } }
         public double Deviation
@@ -79,7 +79,7 @@ namespace Receiver_Simulator
                 if (FMBtn.Checked)
                     return (double)PeakDev.Value;
                 else if (PMBtn.Checked)
-                    return (double)PeakAngle.Value * Math.PI / 180.0 * (double)ModFreq.Value;   // peak angle in degrees
+                    return PM_Deviation;
                 else if (FSKBtn.Checked)
                     return (double)DataDev.Value;
                 else
