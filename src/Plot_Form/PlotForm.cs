@@ -928,8 +928,7 @@ namespace Plot_Form
             printFont.Dispose();
   
             // Print the chart
-            System.Drawing.Rectangle rectChart = new System.Drawing.Rectangle(ev.MarginBounds.X, ev.MarginBounds.Y, ev.MarginBounds.Width, ev.MarginBounds.Height);
-            ThePlot.Printing.PrintPaint(ev.Graphics, rectChart);
+            ThePlot.Printing.PrintPaint(ev.Graphics, ev.MarginBounds);
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
@@ -938,8 +937,7 @@ namespace Plot_Form
             ThePlot.ChartAreas[0].CursorY.Position = double.NaN;
             ThePlot.Printing.PrintDocument = MyPrintDocument; // Assign new print document
             MyPrintDocument.DefaultPageSettings.Landscape = true; // Set print document to landscape mode
-            System.Drawing.Printing.Margins m = new System.Drawing.Printing.Margins(50, 50, 100, 50); // set small margins for print
-            MyPrintDocument.DefaultPageSettings.Margins = m;
+            MyPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(50, 50, 100, 50); // set small margins for print
             ThePlot.Printing.PrintDocument.PrintPage -= pd_PrintPage; // once, however often Print is used
             ThePlot.Printing.PrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pd_PrintPage); // Add print page event
 
@@ -958,9 +956,7 @@ namespace Plot_Form
             using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
             {
                 ThePlot.SaveImage(stream, ChartImageFormat.Bmp);
-                System.Drawing.Bitmap bitmap = 
-                    new System.Drawing.Bitmap(stream);
-                Clipboard.SetImage(bitmap);
+                Clipboard.SetImage(new System.Drawing.Bitmap(stream));
             }
         }
 

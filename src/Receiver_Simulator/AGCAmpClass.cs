@@ -130,8 +130,7 @@ namespace Receiver_Simulator
             List<AGCPointClass> OldList = new List<AGCPointClass>();
             foreach (AGCPointClass P in PointList)
             {
-                AGCPointClass outP = P.Clone();
-                OldList.Add(outP);
+                OldList.Add(P.Clone());
             }
 
             if (frm.ShowDialog() == DialogResult.Cancel)
@@ -144,8 +143,7 @@ namespace Receiver_Simulator
 
         public static AGCPointClass NewPoint()
         {
-            AGCPointClass outP = new AGCPointClass();
-            return outP;
+            return new AGCPointClass();
         }
 
         public override double? Pout(double Pin)

@@ -72,7 +72,6 @@ namespace Receiver_Simulator
                 for (int i=0; i<PointListBox.Items.Count; i++)
                 {
                     AGCAmpClass.AGCPointClass box = (AGCAmpClass.AGCPointClass) PointListBox.Items[i];
-                    AGCAmpClass.AGCPointClass list = TheAmp.PointList[i];
                     if (box.Voltage != TheAmp.PointList[i].Voltage)
                     {
                         TheAmp.PointList[i].Voltage = box.Voltage;
@@ -309,7 +308,7 @@ namespace Receiver_Simulator
                         MessageBox.Show("Undefined IP2", "AGC Point Error");
                         return;
                     }
-                    PlotPoints.AddPoint(point.Voltage, (double)point.IP2.Value);
+                    PlotPoints.AddPoint(point.Voltage, point.IP2.Value);
                 }
                 PlotPoints.Show();
             }
@@ -338,7 +337,7 @@ namespace Receiver_Simulator
                         MessageBox.Show("Undefined IP3", "AGC Point Error");
                         return;
                     }
-                    PlotPoints.AddPoint(point.Voltage, (double)point.IP3.Value);
+                    PlotPoints.AddPoint(point.Voltage, point.IP3.Value);
                 }
                 PlotPoints.Show();
             }
@@ -366,7 +365,7 @@ namespace Receiver_Simulator
                         MessageBox.Show("Undefined Compression", "AGC Point Error");
                         return;
                     }
-                    PlotPoints.AddPoint(point.Voltage, (double)point.Comp_1dB.Value);
+                    PlotPoints.AddPoint(point.Voltage, point.Comp_1dB.Value);
                 }
                 PlotPoints.Show();
             }

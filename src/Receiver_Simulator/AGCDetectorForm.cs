@@ -309,8 +309,8 @@ namespace Receiver_Simulator
     /// <returns>true if sucessfully read</returns>
     public bool Read(int Version, BinaryReader TheFile)
     {
-      string ZType = TheFile.ReadString();
-      if (ZType != this.GetType().ToString())
+      string ClassType = TheFile.ReadString();
+      if (ClassType != this.GetType().ToString())
         return false;
       NomPin.Value = TheFile.ReadDouble();
       NomVin.Value = TheFile.ReadDouble();

@@ -188,8 +188,8 @@ namespace Receiver_Simulator
             {
                 double magnitude = inputSignal.Norm;
                 Pin = magnitude*magnitude*1000.0;
-                double compWord = MyMathClass.Ratio((double)Comp_1dB - Gain);
-                compression = MyMathClass.Compress(Pin, compWord);
+                double comp_ratio = MyMathClass.Ratio((double)Comp_1dB - Gain);
+                compression = MyMathClass.Compress(Pin, comp_ratio);
             }
             else
             {

@@ -307,15 +307,15 @@ namespace Receiver_Simulator
 
         private double CalcMinLoss()
         {
-            double temp;
+            double Req;
             double Zs = this.zs;
             double Zl = this.zl;
 
             if (Zs > Zl)
-                temp = Math.Sqrt(Zs / Zl) + Math.Sqrt(Zs / Zl - 1.0);
+                Req = Math.Sqrt(Zs / Zl) + Math.Sqrt(Zs / Zl - 1.0);
             else
-                temp = Math.Sqrt(Zl / Zs) + Math.Sqrt(Zl / Zs - 1.0);
-            return 10.0 * Math.Log10(temp * temp);
+                Req = Math.Sqrt(Zl / Zs) + Math.Sqrt(Zl / Zs - 1.0);
+            return 10.0 * Math.Log10(Req * Req);
         }
 
         private enum Topology { PI, T }

@@ -58,8 +58,7 @@ namespace Receiver_Simulator
             {
             get
                 {
-                LPFilterClass tmp = new LPFilterClass(Resonators, Loss, 0.5 * BW, Ripple, null, fo, fOffset);
-                return tmp;
+                return new LPFilterClass(Resonators, Loss, 0.5 * BW, Ripple, null, fo, fOffset);
                 }
             }
         public override double BandWidth(double freq)
@@ -72,20 +71,20 @@ namespace Receiver_Simulator
 
         public override double? CW_Gain(double freq)
             {
-            LPFilterClass tmp = new LPFilterClass(Resonators, Loss, 0.5 * BW, Ripple, Ultimate, fo, fOffset);
-            return tmp.LPMag(freq);
+            LPFilterClass TheFilter = new LPFilterClass(Resonators, Loss, 0.5 * BW, Ripple, Ultimate, fo, fOffset);
+            return TheFilter.LPMag(freq);
             }
 
         public override BlockData GenerateBlock()
             {
-            BlockData tmp = base.GenerateBlock();
-            tmp.gain_ratio = MyMath.MyMathClass.Ratio(-Loss);
-            tmp.isol_ratio = tmp.NF_ratio = MyMath.MyMathClass.Ratio(Loss);
-            tmp.IP2_ratio = null;
-            tmp.IP3_ratio = null;
-            tmp.comp_ratio = null;
-            tmp.bandwidth = BW;
-            return tmp;
+            BlockData bl = base.GenerateBlock();
+            bl.gain_ratio = MyMath.MyMathClass.Ratio(-Loss);
+            bl.isol_ratio = bl.NF_ratio = MyMath.MyMathClass.Ratio(Loss);
+            bl.IP2_ratio = null;
+            bl.IP3_ratio = null;
+            bl.comp_ratio = null;
+            bl.bandwidth = BW;
+            return bl;
             }
 
         public override void PlotBlock(PaintEventArgs e, int x, int y, int size)

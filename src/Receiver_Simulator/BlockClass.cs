@@ -41,8 +41,7 @@ namespace Receiver_Simulator
 
         public virtual BlockData GenerateBlock()
         {
-            BlockData b = new BlockData();
-            return b;
+            return new BlockData();
         }
 
         public virtual void PlotBlock(PaintEventArgs e, int x, int y, int size)
@@ -132,7 +131,7 @@ namespace Receiver_Simulator
                 }
                 else if (ResultType == BlockData.CascadeType.normalize)
                 {
-                    b.NF_ratio = 1 + (b.NF_ratio * (double)b.NF_weight - 1) / (double)gain;
+                    b.NF_ratio = 1 + (b.NF_ratio * b.NF_weight - 1) / gain;
                     if (b.IP2_ratio != Double.PositiveInfinity && b.IP2_ratio != null) b.IP2_ratio = b.IP2_ratio / gain;
                     if (b.IP3_ratio != Double.PositiveInfinity && b.IP3_ratio != null) b.IP3_ratio = b.IP3_ratio / gain;
                     if (b.comp_ratio != Double.PositiveInfinity && b.comp_ratio != null) b.comp_ratio = b.comp_ratio / gain;

@@ -425,10 +425,9 @@ namespace Receiver_Simulator
         {
             get
             {
-                LPFilterClass temp = new LPFilterClass(BasebandFilter.Poles, BasebandFilter.Loss, BasebandFilter.Cutoff,
+                // don't need to clone again since a new object was just created
+                return new LPFilterClass(BasebandFilter.Poles, BasebandFilter.Loss, BasebandFilter.Cutoff,
                                       BasebandFilter.Ripple);
-                                // don't need to clone again since a new object was just created
-                return temp;
             }   
         }
 
@@ -639,11 +638,11 @@ namespace Receiver_Simulator
             TheFile.Write((double)NomVoutEditBox.Value);
             TheFile.Write((int)EntryMode);
             if (EnvRadioBtn.Checked)
-                TheFile.Write(0);
+                TheFile.Write((int)Detector.AM);
             else if (DiscRadioBtn.Checked)
-                TheFile.Write(1);
+                TheFile.Write((int)Detector.FM);
             else if (ProdDetRadioBtn.Checked)
-                TheFile.Write(2);
+                TheFile.Write((int)Detector.PROD);
 
             BasebandFilter.Write(TheFile);
             TimeResponse.LimitsForm.Write(TheFile);
@@ -777,13 +776,12 @@ namespace Receiver_Simulator
                 if (Pin + gain < MainForm.TheDemodulator.NominalPin - 10.0)
                     return null;
 
-                double demodGain = Pin - InputSignalForm.noisePower((double)IFBW, NF, 25.0);
+                double demodGain = Pin - InputSignalForm.noisePower(IFBW, NF, 25.0);
                 if (demodGain <= 10.0)
                     return null;
 
-                double modFreq = (double)MainForm.TheSignal.modulationFrequency;
                 double modIndex = MainForm.TheSignal.ModulationDepth;
-                double filterCut = (double)MainForm.TheDemodulator.Baseband_BW;
+                double filterCut = MainForm.TheDemodulator.Baseband_BW;
 
                 // must use actual baseband bw in noise expression
                 double efloz;
@@ -1076,7 +1074,7 @@ namespace Receiver_Simulator
                     return null;
 
                 double demodGain;
-                double filterCut = (double)MainForm.TheDemodulator.Baseband_BW;
+                double filterCut = MainForm.TheDemodulator.Baseband_BW;
                 InputSignalForm.modtype ModType = MainForm.TheSignal.ModulationType;
                 if (ModType == InputSignalForm.modtype.AM)
                 {
@@ -1105,14 +1103,13 @@ namespace Receiver_Simulator
                 if (Pin + gain < MainForm.TheDemodulator.NominalPin - 10.0)
                     return null;
 
-                double EinZ, BER;
-                double filterCut = (double)MainForm.TheDemodulator.Baseband_BW;
+                double EinZ;
+                double filterCut = MainForm.TheDemodulator.Baseband_BW;
                 InputSignalForm.modtype ModType = MainForm.TheSignal.ModulationType;
                 EinZ = Pin - InputSignalForm.noisePower(IFBW < 2*filterCut ? IFBW : 2*filterCut, NF, 25.0);
                 if (ModType == InputSignalForm.modtype.QPSK)
                     EinZ -= 3.0103;
-                BER = 0.5 * MyMathClass.erfc(Math.Sqrt(MyMathClass.Ratio(EinZ)));
-                return BER;
+                return 0.5 * MyMathClass.erfc(Math.Sqrt(MyMathClass.Ratio(EinZ)));
             }
 
             public override void prepareTimeAnalysis()

@@ -113,11 +113,11 @@ namespace Receiver_Simulator
         public static double noisePower(double BW, double offset = 0, double Temp = 25)
         {
             double K;	// Degrees Kelvin
-            double complex;
+            double kTB;
 
             K = 273.15 + Temp;	// Convert Temperature from C to K
-            complex = 1.380648E-23 * K * BW * 1E3;
-            return MyMath.MyMathClass.dB(complex) + offset;
+            kTB = 1.380648E-23 * K * BW * 1E3;
+            return MyMath.MyMathClass.dB(kTB) + offset;
         } // noisePower
 
         //******************************************************
@@ -180,8 +180,7 @@ namespace Receiver_Simulator
 
         private void HelpBtn_Click(object sender, EventArgs e)
         {
-            String HelpName = Path.Combine(Application.StartupPath, "rcvrsim.chm");
-            Help.ShowHelp(this, HelpName, "InputSignalDialog.htm");
+            Help.ShowHelp(this, Path.Combine(Application.StartupPath, "rcvrsim.chm"), "InputSignalDialog.htm");
         } // HelpBtn_Click
 
         private void ModulateClick(object sender, EventArgs e)

@@ -113,20 +113,20 @@ namespace Receiver_Simulator {
             base.Write(TheFile);
             TheFile.Write(Cutoff);
             TheFile.Write(Loss);
-            if (Ultimate == null) TheFile.Write((bool)false);
+            if (Ultimate == null) TheFile.Write(false);
             else {
-                TheFile.Write((bool)true);
+                TheFile.Write(true);
                 TheFile.Write((double)Ultimate);
             }
             TheFile.Write(Ripple);
-            if (Fstop == null) TheFile.Write((bool)false);
+            if (Fstop == null) TheFile.Write(false);
             else {
-                TheFile.Write((bool)true);
+                TheFile.Write(true);
                 TheFile.Write((double)Fstop);
             }
-            if (Acutoff == null) TheFile.Write((bool)false);
+            if (Acutoff == null) TheFile.Write(false);
             else {
-                TheFile.Write((bool)true);
+                TheFile.Write(true);
                 TheFile.Write((double)Acutoff);
             }
             TheFile.Write(Poles);

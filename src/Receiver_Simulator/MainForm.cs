@@ -16,8 +16,7 @@ namespace Receiver_Simulator
         {
             get
             {
-                string temp = ShortFileName;
-                return temp.Replace(".rcv", "");
+                return ShortFileName.Replace(".rcv", "");
             }
         }
         public static bool Modified;

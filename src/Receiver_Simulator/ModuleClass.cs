@@ -275,7 +275,7 @@ namespace Receiver_Simulator
 				TheFile.Write((double)IF_Freq);
 			}
 
-			TheFile.Write((double)LO_Level);
+			TheFile.Write(LO_Level);
 
 			if (RF_Isol == null)
 				TheFile.Write(false);
@@ -427,15 +427,13 @@ namespace Receiver_Simulator
 		{
 			double NF_weight = 1;
 			if (next() == null)
-				Image_List.Add(new ImageData((double)fout, 0));
+				Image_List.Add(new ImageData(fout, 0));
 
 			if (ModuleDef == ModDefinition.Elements)
 			{
 				// Insert each element attenuation/block into BlockList
 				ElemClass TheElem;
 				BlockData TheData;
-
-				double tempfin = (double)fin;
 
 				for (int i = ElemList.Count; i > 0; i--)
 				{
@@ -444,12 +442,12 @@ namespace Receiver_Simulator
 					// set the tuning frequency of a preselector filter
 					if (TheElem.GetType() == typeof(PresClass))
 					{
-						((PresClass)TheElem).fo = (double)fin;
+						((PresClass)TheElem).fo = fin;
 					}
 
 					foreach (ImageData TheImage in Image_List)
 					{
-						double? TempGain = TheElem.CW_Gain((double)TheImage.Frequency);
+						double? TempGain = TheElem.CW_Gain(TheImage.Frequency);
 						if (TempGain != null && TheImage.Gain != null)
 							TheImage.Gain += (double)TempGain;
 						else
@@ -459,7 +457,6 @@ namespace Receiver_Simulator
 					if (TheElem.GetType() == typeof(MixerClass))
 					{
 						int last_count = Image_List.Count;
-						tempfin = (double)fout;
 
 						for (int i1 = 0; i1 < last_count; i1++)
 						{
@@ -468,19 +465,19 @@ namespace Receiver_Simulator
 							temp_gain = (temp_gain - ((MixerClass)TheElem).ImageRej) ?? temp_gain;
 
 							// add the image rejection of the mixer
-							if (fout < (double)fin && flo < (double)fin)
+							if (fout < fin && flo < fin)
 							{
 								// generate the higher image above the IF too
-								Image_List.Add(new ImageData((double)flo - (double)new_image.Frequency, temp_gain));
+								Image_List.Add(new ImageData(flo - new_image.Frequency, temp_gain));
 								// move the lower image up based on actual LO and IF
-								Image_List[i1].Frequency = (double)flo + (double)new_image.Frequency;
+								Image_List[i1].Frequency = flo + new_image.Frequency;
 							}
 							else
 							{
 								// generate the lower image below the IF too
-								Image_List.Add(new ImageData((double)flo + (double)new_image.Frequency, temp_gain));
+								Image_List.Add(new ImageData(flo + new_image.Frequency, temp_gain));
 								// move the higher image down based on actual LO and IF
-								Image_List[i1].Frequency = Math.Abs((double)flo - (double)new_image.Frequency);
+								Image_List[i1].Frequency = Math.Abs(flo - new_image.Frequency);
 							}
 						}
 					}
@@ -519,19 +516,19 @@ namespace Receiver_Simulator
 						ImageData new_image = Image_List[i];
 						new_image.Gain = null;
 
-						if (fout < (double)fin && flo < (double)fin)
+						if (fout < fin && flo < fin)
 						{
 							// generate the higher image above the IF too
-							Image_List.Add(new ImageData((double)flo - (double)new_image.Frequency, (double?)new_image.Gain));
+							Image_List.Add(new ImageData(flo - new_image.Frequency, new_image.Gain));
 							// move the lower image up based on actual LO and IF
-							Image_List[i].Frequency = (double)flo + (double)new_image.Frequency;
+							Image_List[i].Frequency = flo + new_image.Frequency;
 						}
 						else
 						{
 							// generate the lower image below the IF too
-							Image_List.Add(new ImageData((double)flo + (double)new_image.Frequency, (double?)new_image.Gain));
+							Image_List.Add(new ImageData(flo + new_image.Frequency, new_image.Gain));
 							// move the higher image down based on actual LO and IF
-							Image_List[i].Frequency = Math.Abs((double)flo - (double)new_image.Frequency);
+							Image_List[i].Frequency = Math.Abs(flo - new_image.Frequency);
 						}
 					}
 				}
@@ -607,7 +604,7 @@ namespace Receiver_Simulator
 			}
 			else
 			{
-				double? Pout = (double)Pin;
+				double? Pout = Pin;
 				foreach (ElemClass TheElem in ElemList)
 				{
 					Pout = TheElem.Pout((double)Pout);
@@ -666,8 +663,8 @@ namespace Receiver_Simulator
 
 					if (TempPlan.IF_Freq != null)
 					{
-						if ((double)BW((double)TempPlan.IF_Freq) < TempPlan.IF_BW.GetValueOrDefault() && TempPlan.IF_BW != null)
-							TempPlan.IF_BW = (double)BW((double)TempPlan.IF_Freq);
+						if (BW((double)TempPlan.IF_Freq) < TempPlan.IF_BW.GetValueOrDefault() && TempPlan.IF_BW != null)
+							TempPlan.IF_BW = BW((double)TempPlan.IF_Freq);
 					}
 
 					return TempPlan;
@@ -696,7 +693,7 @@ namespace Receiver_Simulator
 					TempPlan.LO_Step = (double)Step_Size;
 			}
 
-			TempPlan.f_tune = (double)fin;
+			TempPlan.f_tune = fin;
 			TempPlan.ConvType = ConvType;
 
 			if (ConvType == ModConvType.Fixed_IF)
@@ -739,7 +736,7 @@ namespace Receiver_Simulator
 					else
 					{
 						TempPlan.LO_Min = Math.Abs(MinRF_Freq - (double)IF_Freq + tune_inc);
-						TempPlan.LO_Max = TempPlan.LO_Min + numSteps * (double)(TempPlan.LO_Step);
+						TempPlan.LO_Max = TempPlan.LO_Min + numSteps * TempPlan.LO_Step;
 					}
 				}
 			}
@@ -804,29 +801,29 @@ namespace Receiver_Simulator
 			double? TheIF_Peak = TheFreqPlan.IF_Freq;
 			double? TheIF_BW = TheFreqPlan.IF_BW;
 
-			height = TheRect.Right - TheRect.Left;
-			DisplayHeight = (int)(0.7 * height);
-			width = DisplayHeight;
+			width = TheRect.Right - TheRect.Left;
+			DisplayHeight = (int)(0.7 * width);
+			height = DisplayHeight;
 
 			// adjust for border padding
-			border = (int)(0.015 * height);
-			width -= 2 * border;
+			border = (int)(0.015 * width);
 			height -= 2 * border;
+			width -= 2 * border;
 
-			if (height < 220)
+			if (width < 220)
 				plot_size = plotsize.PostageStamp;
-			else if (height < 400)
+			else if (width < 400)
 				plot_size = plotsize.Small;
 			else
 				plot_size = plotsize.Full;
 
 			// calculate position based on size
 			rleft = TheRect.Left + border;
-			x1 = rleft + (int)(0.015 * height);
-			x2 = rleft + (int)(0.225 * height);
-			x3 = rleft + (int)(0.580 * height);
-			x4 = rleft + (int)(0.780 * height);
-			x5 = rleft + (int)(0.600 * height);
+			x1 = rleft + (int)(0.015 * width);
+			x2 = rleft + (int)(0.225 * width);
+			x3 = rleft + (int)(0.580 * width);
+			x4 = rleft + (int)(0.780 * width);
+			x5 = rleft + (int)(0.600 * width);
 			if (plot_size != plotsize.Full)
 			{
 				x2 = x1;
@@ -834,23 +831,23 @@ namespace Receiver_Simulator
 			}
 
 			rtop = TheRect.Top + border;
-			y1 = (int)(0.010 * width) + rtop;
-			y2 = (int)(0.400 * width) + rtop;
-			y3 = (int)(0.650 * width) + rtop;
-			y4 = (int)(0.775 * width) + rtop;
+			y1 = (int)(0.010 * height) + rtop;
+			y2 = (int)(0.400 * height) + rtop;
+			y3 = (int)(0.650 * height) + rtop;
+			y4 = (int)(0.775 * height) + rtop;
 
 			// adjust text size for screen resolution and plotting aread
 			if (plot_size == plotsize.PostageStamp)
-				ptFontHeight = width / 20;
+				ptFontHeight = height / 20;
 			else if (plot_size == plotsize.Small)
-				ptFontHeight = width / 25;
+				ptFontHeight = height / 25;
 			else
-				ptFontHeight = width / 35;
+				ptFontHeight = height / 35;
 
 			PlotFont = new Font("Microsoft Sans Serif", ptFontHeight);
-			if (height > 600)
+			if (width > 600)
 				penWidth = 3;
-			else if (height > 300)
+			else if (width > 300)
 				penWidth = 2;
 			else
 				penWidth = 1;
@@ -858,50 +855,50 @@ namespace Receiver_Simulator
 			graphPen = new Pen(Color.Black, penWidth);
 
 			// Draw the box
-			g.DrawRectangle(graphPen, TheRect.Left + border, TheRect.Top + border, height, width);
+			g.DrawRectangle(graphPen, TheRect.Left + border, TheRect.Top + border, width, height);
 
 			// block name
-			g.DrawString(TheModule.Name, PlotFont, Brushes.Black, new Point((int)x1, (int)y1));
-			g.DrawString(TheModule.Description, PlotFont, Brushes.Black, new Point((int)x1, (int)y1 + (int)(1.5 * ptFontHeight)));
+			g.DrawString(TheModule.Name, PlotFont, Brushes.Black, new Point(x1, y1));
+			g.DrawString(TheModule.Description, PlotFont, Brushes.Black, new Point(x1, y1 + (int)(1.5 * ptFontHeight)));
 
 			if (plot_size != plotsize.PostageStamp)
 			{
 				// display tunable and converter
 				if (TheModule.GetFreqType() == ModFreqType.Variable)
-					g.DrawString("Tuned Input", PlotFont, Brushes.Black, new Point((int)x1, (int)y1 + 4 * ptFontHeight));
+					g.DrawString("Tuned Input", PlotFont, Brushes.Black, new Point(x1, y1 + 4 * ptFontHeight));
 
 				// display frequency type converter and image rejection
 				if (TheModule.Converter)
-					g.DrawString("Converter", PlotFont, Brushes.Black, new Point((int)x1, (int)y1 + 5 * ptFontHeight + ptFontHeight / 2));
+					g.DrawString("Converter", PlotFont, Brushes.Black, new Point(x1, y1 + 5 * ptFontHeight + ptFontHeight / 2));
 			}
 
 			string Freq;
 			// min and max RF frequencies
 			if (plot_size == plotsize.Full)
 			{
-				g.DrawString("RF Frequency:", PlotFont, Brushes.Black, new Point((int)x1, (int)y2));
+				g.DrawString("RF Frequency:", PlotFont, Brushes.Black, new Point(x1, y2));
 				if (TheIF_Peak != null)
-					g.DrawString("IF Frequency:", PlotFont, Brushes.Black, new Point((int)x3, (int)y2));
+					g.DrawString("IF Frequency:", PlotFont, Brushes.Black, new Point(x3, y2));
 				if (TheIF_BW != null)
 				{
-					g.DrawString("IF Span:", PlotFont, Brushes.Black, new Point((int)x3, (int)y2 + ptFontHeight + ptFontHeight / 2));
+					g.DrawString("IF Span:", PlotFont, Brushes.Black, new Point(x3, y2 + ptFontHeight + ptFontHeight / 2));
 					Freq = FPConv.Eng(TheIF_BW, 3) + "Hz";
-					g.DrawString(Freq, PlotFont, Brushes.Black, new Point((int)x4, (int)y2 + ptFontHeight + ptFontHeight / 2));
+					g.DrawString(Freq, PlotFont, Brushes.Black, new Point(x4, y2 + ptFontHeight + ptFontHeight / 2));
 				}
 			}
 
 			Freq = FPConv.Eng(TheMinRF_Freq, 6) + "Hz";
-			g.DrawString(Freq, PlotFont, Brushes.Black, new Point((int)x2, (int)y2));
+			g.DrawString(Freq, PlotFont, Brushes.Black, new Point(x2, y2));
 			if (TheModule.ConvType != ModConvType.SingleFreq && TheMaxRF_Freq != TheMinRF_Freq)
 			{
 				Freq = FPConv.Eng(TheMaxRF_Freq, 6) + "Hz";
-				g.DrawString(Freq, PlotFont, Brushes.Black, new Point((int)x2, (int)y2 + ptFontHeight + ptFontHeight / 2));
+				g.DrawString(Freq, PlotFont, Brushes.Black, new Point(x2, y2 + ptFontHeight + ptFontHeight / 2));
 			}
 
 			if (TheModule.Converter)
 			{
 				Freq = FPConv.Eng(TheIF_Peak, 3) + "Hz";
-				g.DrawString(Freq, PlotFont, Brushes.Black, new Point((int)x4, (int)y2));
+				g.DrawString(Freq, PlotFont, Brushes.Black, new Point(x4, y2));
 
 				// draw mixer representation
 				int radius, LOr;
@@ -909,31 +906,31 @@ namespace Receiver_Simulator
 				int LO_y1;
 				if (plot_size != plotsize.Full)
 				{
-					LO_y1 = rtop + width / 2;
-					LOr = rtop + 8 * width / 10;
+					LO_y1 = rtop + height / 2;
+					LOr = rtop + 8 * height / 10;
 				}
 				else
 				{
-					LO_y1 = rtop + width / 3;
-					LOr = rtop + 7 * width / 10;
+					LO_y1 = rtop + height / 3;
+					LOr = rtop + 7 * height / 10;
 				}
 
-				Mixer_x1 = rleft + (int)(height * 0.500);
-				radius = height / 16;
+				Mixer_x1 = rleft + (int)(width * 0.500);
+				radius = width / 16;
 
 				g.DrawEllipse(graphPen, new Rectangle(Mixer_x1 - radius, LO_y1 - radius, 2 * radius, 2 * radius));
 
 				int radius45 = (int)(Math.Sqrt(0.5) * radius);
-				g.DrawLine(graphPen, (int)(Mixer_x1 - radius45), (int)(LO_y1 - radius45), (int)(Mixer_x1 + radius45), (int)(LO_y1 + radius45));
-				g.DrawLine(graphPen, (int)(Mixer_x1 + radius45), (int)(LO_y1 - radius45), (int)(Mixer_x1 - radius45), (int)(LO_y1 + radius45));
+				g.DrawLine(graphPen, Mixer_x1 - radius45, LO_y1 - radius45, Mixer_x1 + radius45, LO_y1 + radius45);
+				g.DrawLine(graphPen, Mixer_x1 + radius45, LO_y1 - radius45, Mixer_x1 - radius45, LO_y1 + radius45);
 
 				// draw LO
-				Mixer_x1 = rleft + (int)(height * 0.50);
+				Mixer_x1 = rleft + (int)(width * 0.50);
 				g.DrawEllipse(graphPen, new Rectangle(Mixer_x1 - radius, LOr - radius, 2 * radius, 2 * radius));
 				g.DrawArc(graphPen, Mixer_x1 - 2 * radius / 3, LOr - radius / 3, 2 * radius / 3, 2 * radius / 3, 180, 180);
 				g.DrawArc(graphPen, Mixer_x1, LOr - radius / 3, 2 * radius / 3, 2 * radius / 3, 0, 180);
 
-				g.DrawLine(graphPen, (int)(Mixer_x1), (int)(LO_y1 + radius), (int)(Mixer_x1), (int)(LOr - radius));
+				g.DrawLine(graphPen, Mixer_x1, LO_y1 + radius, Mixer_x1, LOr - radius);
 
 				if (TheFreqPlan.ConvType == ModConvType.Fixed_IF)
 					str = "Fixed IF";
@@ -1098,42 +1095,42 @@ namespace Receiver_Simulator
 				case ModConvType.Fixed_LO:
 					double IF;
 
-					if (fout < (double)fin)
+					if (fout < fin)
 					{
 						if (fin > flo)
 						{
-							IF = ftune - (double)flo;
-							return (double)flo - IF;
+							IF = ftune - flo;
+							return flo - IF;
 						}
 						else
 						{
-							IF = (double)flo - ftune;
-							return (double)flo + IF;
+							IF = flo - ftune;
+							return flo + IF;
 						}
 					}
 					else
 					{
-						IF = (double)flo + ftune;
-						return (double)flo + IF;
+						IF = flo + ftune;
+						return flo + IF;
 					}
 				case ModConvType.Fixed_IF:
-					if (fout < (double)flo)
+					if (fout < flo)
 					{
 						if (fin > flo)
 						{
-							ret = ftune - (double)IF_Frequency;
-							return ret - (double)IF_Frequency;
+							ret = ftune - IF_Frequency;
+							return ret - IF_Frequency;
 						}
 						else
 						{
-							ret = (double)IF_Frequency + ftune;
-							return ret + (double)IF_Frequency;
+							ret = IF_Frequency + ftune;
+							return ret + IF_Frequency;
 						}
 					}
 					else
 					{
-						ret = (double)IF_Frequency - ftune;
-						return ret + (double)IF_Frequency;
+						ret = IF_Frequency - ftune;
+						return ret + IF_Frequency;
 					}
 			}
 			return 0;
@@ -1145,7 +1142,7 @@ namespace Receiver_Simulator
 			if (ftune > MaxRF_Freq)
 				return double.NaN;
 			MainForm.TheModuleListForm.SetModuleFrequencies(ftune);
-			return (double)flo;
+			return flo;
 		}
 		public double IFBW()
 		{

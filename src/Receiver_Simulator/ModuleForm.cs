@@ -849,7 +849,6 @@ namespace Receiver_Simulator
                 return;
             if (SingleFreqBtn.Checked)
             {
-                double ftune = MainForm.TheControlPanel.ftune;
                 double? mixleak = calcLeakage(TheModule.flo);
                 if (mixleak == null)
                     return;
@@ -909,7 +908,7 @@ namespace Receiver_Simulator
                     {
                         if (part.GetType() == typeof(MixerClass))
                         {
-                            MixerClass mix = (MixerClass)(object)part;
+                            MixerClass mix = (MixerClass)part;
                             if (mix.ImageRej != null)
                                 yvalue += (double)mix.ImageRej;
                             break;
@@ -1065,13 +1064,13 @@ namespace Receiver_Simulator
                 {
                     if (elem.GetType() == typeof(PresClass))
                     {
-                        double bandw = ((PresClass)(object)elem).PBW;
+                        double bandw = ((PresClass)elem).PBW;
                         if (presbw == Double.PositiveInfinity || bandw < presbw)
                             presbw = bandw;
                     }
                     else if (elem.GetType() == typeof(BPFClass))
                     {
-                        double bandw = ((BPFClass)(object)elem).BW;
+                        double bandw = ((BPFClass)elem).BW;
                         if (bpfbw == Double.PositiveInfinity || bandw < bpfbw)
                             bpfbw = bandw;
                     }
@@ -1085,12 +1084,12 @@ namespace Receiver_Simulator
                     }
                     else if (elem.GetType() == typeof(BPFClass))
                     {
-                        double bandw = ((BPFClass)(object)elem).BW;
+                        double bandw = ((BPFClass)elem).BW;
                         if (bpfbw == Double.PositiveInfinity || bandw < bpfbw)
                             bpfbw = bandw;
                         if (!ifsignal.HasValue)
-                            ifsignal = ((BPFClass)(object)elem).fo;
-                        else if(ifsignal != ((BPFClass)(object)elem).fo)
+                            ifsignal = ((BPFClass)elem).fo;
+                        else if(ifsignal != ((BPFClass)elem).fo)
                         {
                             MessageBox.Show("IF Filters at different frequencies");
                             return false;
@@ -1290,8 +1289,7 @@ namespace Receiver_Simulator
                 {
                     while (ImageList.Count > 1)
                     {
-                        ImageData test = ImageList[1];
-                        ImageList.Remove(test);
+                        ImageList.Remove(ImageList[1]);
                     }
                 }
                 module.InsertBlocks(BlockList, ref ImageList);
@@ -1299,9 +1297,8 @@ namespace Receiver_Simulator
                     break;
             }
             ImageData resp = ImageList[1];
-            double? temp = resp.Gain;
-            resp.Gain = temp - ImageList[0].Gain;
-            return ImageList[1];
+            resp.Gain -= ImageList[0].Gain;
+            return resp;
         }
 
         private void displayImage(ImageData tunedData, ImageData rejection)
@@ -1370,7 +1367,7 @@ namespace Receiver_Simulator
             {
                 if (elem.GetType() == typeof(MixerClass))
                 {
-                    MixerClass mixer = (MixerClass)(object)elem;
+                    MixerClass mixer = (MixerClass)elem;
                     if (mixer.RFIsol == null)
                     {
                         MessageBox.Show(mixer.Name + " does not define LO isolation.");
@@ -1381,7 +1378,7 @@ namespace Receiver_Simulator
                 }
                 if (elem.GetType() == typeof(AmpClass))
                 {
-                    AmpClass amp = (AmpClass)(object)elem;
+                    AmpClass amp = (AmpClass)elem;
                     if (amp.Isolation == null)
                     {
                         MessageBox.Show(amp.Name + " does not define reverse isolation.");
@@ -1391,7 +1388,7 @@ namespace Receiver_Simulator
                 }
                 else if (elem.GetType() == typeof(AGCAmpClass))
                 {
-                    AGCAmpClass agc = (AGCAmpClass)(object)elem;
+                    AGCAmpClass agc = (AGCAmpClass)elem;
                     if (agc.Isol == null)
                     {
                         MessageBox.Show(agc.Name + " does not define reverse isolation.");
@@ -1479,8 +1476,7 @@ namespace Receiver_Simulator
                         spuriousResponse s = new spuriousResponse(lo, rf, spurfreqs);
                         for (j = 0; j < spurList.Count; j++)
                         {
-                            spuriousResponse k = spurList[j];
-                            if (k.frequency > spurfreqs)
+                            if (spurList[j].frequency > spurfreqs)
                                 break;
                         }
                         spurList.Insert(j, s);
@@ -1491,8 +1487,7 @@ namespace Receiver_Simulator
                         spuriousResponse si = new spuriousResponse(lo, rf, spurfreqi);
                         for (j = 0; j < spurList.Count; j++)
                         {
-                            spuriousResponse k = spurList[j];
-                            if (k.frequency > spurfreqi)
+                            if (spurList[j].frequency > spurfreqi)
                                 break;
                         }
                         spurList.Insert(j, si);
@@ -1500,7 +1495,7 @@ namespace Receiver_Simulator
                 }
             }
             for (int i = 0; i < spurList.Count; i++)
-                SpursForm.Insert("\t" + spurList[i].RFHarm.ToString() + "\t" + spurList[i].LOHarm.ToString() + "\t" +  FPConv.Eng(spurList[i].frequency, 5) + "Hz");
+                SpursForm.Insert("\t" + spurList[i].LOHarm.ToString() + "\t" + spurList[i].RFHarm.ToString() + "\t" +  FPConv.Eng(spurList[i].frequency, 5) + "Hz");
             SpursForm.Show();
 
         }
@@ -1572,7 +1567,7 @@ namespace Receiver_Simulator
             internal int LOHarm;
             internal double frequency;
 
-            internal spuriousResponse(int RFHarm, int LOHarm, double frequency)
+            internal spuriousResponse(int LOHarm, int RFHarm, double frequency)
             {
                 this.RFHarm = RFHarm;
                 this.LOHarm = LOHarm;

@@ -71,20 +71,20 @@ namespace Receiver_Simulator
 
         public override double? CW_Gain(double freq)
         {
-            LPFilterClass tmp = new LPFilterClass(Resonators, Loss, 0.5 * BandWidth(fo), 0.0, Ultimate, fo, 0.0);
-            return tmp.LPMag(freq);
+            LPFilterClass TheFilter = new LPFilterClass(Resonators, Loss, 0.5 * BandWidth(fo), 0.0, Ultimate, fo, 0.0);
+            return TheFilter.LPMag(freq);
         }
 
         public override BlockData GenerateBlock()
         {
-            BlockData tmp = base.GenerateBlock();
-            tmp.gain_ratio = MyMathClass.Ratio(-Loss);
-            tmp.isol_ratio = tmp.NF_ratio = MyMathClass.Ratio(Loss);
-            tmp.IP2_ratio = (IP2 == null) ? null : (double?)MyMathClass.Ratio((double)IP2 + Loss);
-            tmp.IP3_ratio = (IP3 == null) ? null : (double?)MyMathClass.Ratio((double)IP3 + Loss);
-            tmp.comp_ratio = null;
-            tmp.bandwidth = BandWidth(fo);
-            return tmp;
+            BlockData bl = base.GenerateBlock();
+            bl.gain_ratio = MyMathClass.Ratio(-Loss);
+            bl.isol_ratio = bl.NF_ratio = MyMathClass.Ratio(Loss);
+            bl.IP2_ratio = (IP2 == null) ? null : (double?)MyMathClass.Ratio((double)IP2 + Loss);
+            bl.IP3_ratio = (IP3 == null) ? null : (double?)MyMathClass.Ratio((double)IP3 + Loss);
+            bl.comp_ratio = null;
+            bl.bandwidth = BandWidth(fo);
+            return bl;
         }
 
         // Bandpass symbol

@@ -49,7 +49,7 @@ namespace Receiver_Simulator
 	//===============================================================
 
 
-		public double bandwidth { get { return (double)PBW.Value.Value; } }
+		public double bandwidth { get { return PBW.Value.Value; } }
 		public double loss { get { return (double)Loss.Value; } }
 		public double? ultimaterejection { get { return Ultimate.Value; } }
 		public double? ip2 { get { return IP2.Value; } }
@@ -66,32 +66,32 @@ namespace Receiver_Simulator
 			SaveData(ThePres);
 			if (ThePres.PBW != bandwidth)
 			{
-				ThePres.PBW = (double)bandwidth;
+				ThePres.PBW = bandwidth;
 				modified = true;
 			}
-			if (ThePres.Loss != (double)loss)
+			if (ThePres.Loss != loss)
 			{
-				ThePres.Loss = (double)loss;
+				ThePres.Loss = loss;
 				modified = true;
 			}
-			if (ThePres.Ultimate != (double?)ultimaterejection)
+			if (ThePres.Ultimate != ultimaterejection)
 			{
-				ThePres.Ultimate = (double?)ultimaterejection;
+				ThePres.Ultimate = ultimaterejection;
 				modified = true;
 			}
-			if (ThePres.IP2 != (double?)ip2)
+			if (ThePres.IP2 != ip2)
 			{
-				ThePres.IP2 = (double?)ip2;
+				ThePres.IP2 = ip2;
 				modified = true;
 			}
-			if (ThePres.IP3 != (double?)ip3)
+			if (ThePres.IP3 != ip3)
 			{
-				ThePres.IP3 = (double?)ip3;
+				ThePres.IP3 = ip3;
 				modified = true;
 			}
-			if (ThePres.Resonators != (int)order)
+			if (ThePres.Resonators != order)
 			{
-				ThePres.Resonators = (int)order;
+				ThePres.Resonators = order;
 				modified = true;
 			}
 			ThePres.Zload = ThePres.Zin;
@@ -104,7 +104,7 @@ namespace Receiver_Simulator
 		{
 			if (!CheckForm())
 				return;
-			double fil_bw, MHz;
+			double fil_bw, freq_range;
 			GetDataForm g = new GetDataForm("Center Freq:", 3, 0.1, 100000000000, "Hz", MainForm.TheControlPanel.ftune, "Preselector Center Frequency");
 			if (g.ShowDialog() == DialogResult.Cancel)
 			{
@@ -112,21 +112,21 @@ namespace Receiver_Simulator
 				return;
 			}
 			double fc;
-			fc = (double)(double)g.value;
+			fc = (double)g.value;
 			g.Dispose();
-			fil_bw = 0.01 * (double)bandwidth * fc;
+			fil_bw = 0.01 * bandwidth * fc;
 
 			if (Resonators.Value == 1)
-				MHz = 10f * fil_bw;
+				freq_range = 10f * fil_bw;
 			else if (Resonators.Value <= 3)
-				MHz = 5f * fil_bw;
+				freq_range = 5f * fil_bw;
 			else
-				MHz = 3f * fil_bw;
+				freq_range = 3f * fil_bw;
 
 			TheFilter = new LPFilterClass(order, loss, 0.5f * fil_bw, 0.0f, ultimaterejection, fc, 0.0f);
-			Plot_Form.PlotForm MF = new Plot_Form.PlotForm(TheFilter.LPMag, fc - MHz, (fc + MHz));
+			Plot_Form.PlotForm MF = new Plot_Form.PlotForm(TheFilter.LPMag, fc - freq_range, (fc + freq_range));
 			MF.SetCaption(NameEditBox.Text + ": " + Resonators.Value + " Pole Butterworth");
-			MF.SetX(fc - MHz, (fc + MHz), (fc - 10 *  MHz), (fc + 10 * MHz), "Frequency", "Hz", true);
+			MF.SetX(fc - freq_range, (fc + freq_range), (fc - 10 *  freq_range), (fc + 10 * freq_range), "Frequency", "Hz", true);
 			MF.SetY(null, null, -200f, 5f, "Attenuation", "dB", false);
 			MF.Show();
 		}
@@ -136,7 +136,7 @@ namespace Receiver_Simulator
 		private void PlotDelayResponse_Click(object sender, EventArgs e)
 		{
 			if (!CheckForm()) return;
-			double fil_bw, MHz;
+			double fil_bw, freq_range;
 			GetDataForm g = new GetDataForm("Center Freq:", 3, 0.1, 100000000000, "Hz", MainForm.TheControlPanel.ftune, "Preselector Center Frequency");
 			if (g.ShowDialog() == DialogResult.Cancel)
 			{
@@ -144,15 +144,15 @@ namespace Receiver_Simulator
 				return;
 			}
 			double fc;
-			fc = (double)(double)g.value;
+			fc = (double)g.value;
 			g.Dispose();
-			fil_bw = 0.01 * (double)bandwidth * fc;
+			fil_bw = 0.01 * bandwidth * fc;
 
-			MHz = 1.5f * fil_bw;
+			freq_range = 1.5f * fil_bw;
 			TheFilter = new LPFilterClass(order, loss, 0.5f * fil_bw, 0.0f, ultimaterejection, fc, 0.0f);
-			Plot_Form.PlotForm MF = new Plot_Form.PlotForm(TheFilter.LPDelay, fc - MHz, (fc + MHz));
+			Plot_Form.PlotForm MF = new Plot_Form.PlotForm(TheFilter.LPDelay, fc - freq_range, (fc + freq_range));
 			MF.SetCaption(NameEditBox.Text + ": " + Resonators.Value + " Pole Butterworth");
-			MF.SetX(fc - MHz, (fc + MHz), (fc - 5f * MHz), (fc + 5f * MHz), "Frequency", "Hz", true);
+			MF.SetX(fc - freq_range, (fc + freq_range), (fc - 5f * freq_range), (fc + 5f * freq_range), "Frequency", "Hz", true);
 			MF.SetY(null, null, 0.0, 5.0, "Delay", "sec", false);
 			MF.Show();
 		}
@@ -182,7 +182,7 @@ namespace Receiver_Simulator
 				!Resonators.IsValid(false) || !Zin.IsValid(false))
 				return;
 			Gp.Value = -loss;
-			Zload.Value = (double)zin;
+			Zload.Value = zin;
 			SetAvParameters();
 		}
 

@@ -16,7 +16,7 @@ namespace Receiver_Simulator {
         /// </summary>
         //---------------------------------------------------------------------------
         public void setProgressBar(double percent) {
-            progressBar.Value = (int)((double)(percent * progressBar.Maximum));
+            progressBar.Value = (int)(percent * progressBar.Maximum);
             this.BringToFront();
         }
 

@@ -76,7 +76,7 @@ namespace Receiver_Simulator {
                     TunedFreq.MaxVal = 100000000000.0; // 100 GHz
                 } else {
                     TunedFreq.MinVal = first.RF_Min.Value;
-                    TunedFreq.MaxVal = (double)first.RF_Max.Value;
+                    TunedFreq.MaxVal = first.RF_Max.Value;
                 }
                 MaxCntrlV.MinVal = MinCntrlV.Value.Value;
                 ManCntrlV.MinVal = MinCntrlV.Value.Value;

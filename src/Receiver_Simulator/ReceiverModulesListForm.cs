@@ -86,7 +86,7 @@ namespace Receiver_Simulator
         /// <param name="e"></param>
         private void DeleteModule_Click(object sender, EventArgs e)
         {
-            DeletePoint();
+            DeleteModule();
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Receiver_Simulator
                 MessageBox.Show("No Module Selected", "Selection Error");
                 return;
             }
-            int index = (int)ModuleListBox.SelectedIndex;
+            int index = ModuleListBox.SelectedIndex;
             TheModule.Edit();
             ModuleListBox.Items.Remove(TheModule);
             ModuleListBox.Items.Insert(index, TheModule);
@@ -352,7 +352,7 @@ namespace Receiver_Simulator
         /// <param name="e"></param>
         private void ModuleListBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete) DeletePoint();
+            if (e.KeyCode == Keys.Delete) DeleteModule();
         }
          /// <summary>
         /// edit signifies modification
@@ -395,7 +395,7 @@ namespace Receiver_Simulator
             BlockListForm blockForm = new BlockListForm();
             string text = NameEditBox.Text + "\t\t\t\t\t" + System.DateTime.Now;
             blockForm.AppendText(text);
-            text = (string)DescEditBox.Text;
+            text = DescEditBox.Text;
             blockForm.AppendText(text);
             blockForm.AppendText("");
             text = "Block Name\t  Gain (dB)\t    NF (dB)\t   IP2 (dBm)\t  IP3 (dBm)\tComp (dBm)\t       BW";
@@ -428,7 +428,7 @@ namespace Receiver_Simulator
             BlockListForm blockForm = new BlockListForm();
             string text = NameEditBox.Text + "\t\t\t\t\t" + System.DateTime.Now;
             blockForm.AppendText(text);
-            text = (string)DescEditBox.Text;
+            text = DescEditBox.Text;
             blockForm.AppendText(text);
             blockForm.AppendText("");
             text = "Block Name\t  Gain (dB)\t    NF (dB)\t   IP2 (dBm)\t  IP3 (dBm)\tComp (dBm)\t       BW";
@@ -460,7 +460,7 @@ namespace Receiver_Simulator
             BlockListForm blockForm = new BlockListForm();
             string text = NameEditBox.Text + "\t\t\t\t\t" + System.DateTime.Now;
             blockForm.AppendText(text);
-            text = (string)DescEditBox.Text;
+            text = DescEditBox.Text;
             blockForm.AppendText(text);
             blockForm.AppendText("");
             text = "Block Name\t  Gain (dB)\t    NF (dB)\t   IP2 (dBm)\t  IP3 (dBm)\tComp (dBm)\t       BW";
@@ -659,7 +659,7 @@ namespace Receiver_Simulator
 
             TheFile.Write(NameEditBox.Text);
             TheFile.Write(DescEditBox.Text);
-            TheFile.Write((int)ModuleListBox.Items.Count);
+            TheFile.Write(ModuleListBox.Items.Count);
 
             foreach (ModuleClass obj in ModuleListBox.Items) obj.Write(TheFile);
         }
@@ -731,8 +731,7 @@ namespace Receiver_Simulator
                 {
                     if (elem.ContainsSupply(ThisSupply))
                     {
-                        double c = (double)elem.Current(ThisSupply);
-                        current += c;
+                        current += (double)elem.Current(ThisSupply);
                     }
                 }
             }
@@ -1240,7 +1239,7 @@ namespace Receiver_Simulator
                         if (mod == TheModule) break;
                         foreach (ElemClass elem in mod.ElemList)
                         {
-                            double? reverseIsolation = calcReverse(elem, (double)TheModule.flo);
+                            double? reverseIsolation = calcReverse(elem, TheModule.flo);
                             if (reverseIsolation == null)
                             {
                                 MessageBox.Show(elem.ToString() + " Isolation not Defined");
@@ -1250,7 +1249,7 @@ namespace Receiver_Simulator
                         }
                     }
                 }
-                displayLeakage((double)TheModule.flo, (double)leakage);
+                displayLeakage(TheModule.flo, (double)leakage);
             }
             else
             {
@@ -1283,7 +1282,7 @@ namespace Receiver_Simulator
                                     break;
                                 foreach (ElemClass elem in mod.ElemList)
                                 {
-                                    double? reverseIsolation = calcReverse(elem, (double)TheModule.flo);
+                                    double? reverseIsolation = calcReverse(elem, TheModule.flo);
                                     if (reverseIsolation == null)
                                     {
                                         MessageBox.Show(elem.ToString() + " Isolation not Defined");
@@ -1385,8 +1384,7 @@ namespace Receiver_Simulator
                     return;
                 }
                 thePlot = new PlotForm(InterpolateY, start, stop);
-                double plotStart = PlotList[0].x;
-                thePlot.setXPlotLimits(plotStart, stop);
+                thePlot.setXPlotLimits(PlotList[0].x, stop);
                 thePlot.SetX(start, stop, start, stop, "Pin:", "dBm", false);
                 thePlot.SetY(null, null, -200, 200, "SNR:", "dB", false);
             }
@@ -1627,7 +1625,7 @@ namespace Receiver_Simulator
         /// <summary>
         /// delete a module from a list
         /// </summary>
-        private void DeletePoint()
+        private void DeleteModule()
         {
             Object TheObject = ModuleListBox.SelectedItem;
             if (TheObject == null)

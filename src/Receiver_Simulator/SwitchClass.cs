@@ -83,13 +83,13 @@ namespace Receiver_Simulator
 
 		public override double? Compression(double Pin)
 		{
-			double Pow = 1.0;
+			double comp_ratio = 1.0;
 
-			double Vrms = MyMath.MyMathClass.Ratio(Pin - Loss);
+			double lin = MyMath.MyMathClass.Ratio(Pin - Loss);
             if (!Comp_1dB.HasValue)
-			    Pow = 1.0;
-			else Pow = MyMath.MyMathClass.Compress(Vrms, MyMath.MyMathClass.Ratio((double)Comp_1dB));
-			return MyMath.MyMathClass.dB(Math.Pow(Pow,2));
+			    comp_ratio = 1.0;
+			else comp_ratio = MyMath.MyMathClass.Compress(lin, MyMath.MyMathClass.Ratio((double)Comp_1dB));
+			return MyMath.MyMathClass.dB(Math.Pow(comp_ratio,2));
 		}
 		// ***************************************************************************
 
@@ -266,9 +266,9 @@ namespace Receiver_Simulator
             if (Comp_1dB != null && On)
             {
                 double inputV = inputSignal.Norm;
-                double Vpk = inputV * inputV * 1000.0;
+                double Pin = inputV * inputV * 1000.0;
                 double compRat = MyMath.MyMathClass.Ratio((double)Comp_1dB + Loss);
-                CompFactor = MyMath.MyMathClass.Compress(Vpk, compRat);
+                CompFactor = MyMath.MyMathClass.Compress(Pin, compRat);
             }
             else CompFactor = 1.0;
 

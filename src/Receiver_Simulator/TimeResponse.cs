@@ -8,10 +8,6 @@ using NumericalControls;
 using Plot_Form;
 
 using static Receiver_Simulator.InputSignalForm;
-using g = System.Drawing.Graphics;
-using bl = System.Drawing.Bitmap;
-using px = System.Drawing.Pen;
-using rect = System.Drawing.Rectangle;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using g = System.Drawing.Graphics;
-using bl = System.Drawing.Bitmap;
-using px = System.Drawing.Pen;
-using rect = System.Drawing.Rectangle;
 using System.Drawing;
 using System.Security.Policy;
 
@@ -37,12 +33,12 @@ namespace Receiver_Simulator
 
         private void form_Paint(object sender, PaintEventArgs e)
         {
-            g gr = e.Graphics;
+            Graphics gr = e.Graphics;
             if (TheModule != null)
             {
                 ModuleClass M = TheModule.GetModule();
                 TheModule.SaveData();
-                rect R = new rect(0, 0, pictureBox.Width, pictureBox.Height);
+                Rectangle R = new Rectangle(0, 0, pictureBox.Width, pictureBox.Height);
                 M.PlotModule(R, gr);
 
             }
@@ -57,12 +53,12 @@ namespace Receiver_Simulator
                 for (int i = 0; i < n; i++)
                 {
                     int left;
-                    rect R;
+                    Rectangle R;
 
                     ModuleClass M = (ModuleClass)LM.Items[i];
 
                     left= i * pictureBox.Width / n;
-                    R = new rect(left, 0, x, pictureBox.Height);
+                    R = new Rectangle(left, 0, x, pictureBox.Height);
                     M.PlotModule(R, gr);
                 }
             }
@@ -75,8 +71,8 @@ namespace Receiver_Simulator
 
         private void Copy_Click(object sender, EventArgs e)
         {
-            bl bmp = new bl(pictureBox.Width, pictureBox.Height);
-            rect R = new rect(0, 0, pictureBox.Width, pictureBox.Height);
+            Bitmap bmp = new Bitmap(pictureBox.Width, pictureBox.Height);
+            Rectangle R = new Rectangle(0, 0, pictureBox.Width, pictureBox.Height);
             pictureBox.DrawToBitmap(bmp, R);
             Clipboard.SetImage(bmp);
         }

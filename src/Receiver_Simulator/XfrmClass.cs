@@ -63,7 +63,7 @@ namespace Receiver_Simulator
       public override void Write(BinaryWriter TheFile)
       {
             base.Write(TheFile);
-            TheFile.Write((double)Loss);
+            TheFile.Write(Loss);
       }
 
       public override void Read(int FileVersion, BinaryReader TheFile)

@@ -298,7 +298,7 @@ namespace Receiver_Simulator
             float pensize = 1.0f;
             pen = new Pen(Color.Black, pensize);
 
-            FontHeight = (int)(pictureBox.Height / 40);
+            FontHeight = pictureBox.Height / 40;
             font = new Font("Microsoft Sans Serif", (float)FontHeight);
 
             int DefaultStartingX = (int)(0.38 * BlockWidth); // default Starting location from origin for power levels
@@ -415,7 +415,7 @@ namespace Receiver_Simulator
 
             BlockData thisMaxGainSummBlock = MaxGainLevelsSummary[stage - 1];
             BlockData thisMaxGainCumBlock = MaxGainLevelsCumulative[stage - 1];
-            BlockData MinPowerCumBlock = null, MinGainCumBlock = null;
+            BlockData MinGainCumBlock = null, MinGainSummBlock = null;
 
             Graphics offScreenDC = e.Graphics;
 
@@ -425,7 +425,7 @@ namespace Receiver_Simulator
             float pensize = 1.0f;
             pen = new Pen(Color.Black, pensize);
 
-            FontHeight = (int)(pictureBox.Height / 40);
+            FontHeight = pictureBox.Height / 40;
             font = new Font("Microsoft Sans Serif", (float)FontHeight);
 
             int DefaultStartingX = (int)(0.38 * BlockWidth); // default Starting location from origin for power levels
@@ -562,28 +562,28 @@ namespace Receiver_Simulator
 
             if (MinGainLevelsCumulative != null)
             { 
-                MinPowerCumBlock = MinGainLevelsCumulative[stage - 1];
-                MinGainCumBlock = MinGainLevelsSummary[stage - 1];
+                MinGainCumBlock = MinGainLevelsCumulative[stage - 1];
+                MinGainSummBlock = MinGainLevelsSummary[stage - 1];
 
-                milliwatts = Math.Pow(10, MinPowerCumBlock.Pout / 10);
+                milliwatts = Math.Pow(10, MinGainCumBlock.Pout / 10);
                 vrms = Math.Sqrt(1E-3 * milliwatts * impedence);
             
-                offScreenDC.DrawString(FPConv.Eng(MinPowerCumBlock.Pout, -2) + "dBm", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (5 * yinc)));
+                offScreenDC.DrawString(FPConv.Eng(MinGainCumBlock.Pout, -2) + "dBm", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (5 * yinc)));
                 offScreenDC.DrawString(FPConv.Eng(vrms, 2) + "V RMS", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (6 * yinc)));
                 offScreenDC.DrawString(FPConv.Eng(vrms * sqrt8, 2) + "V PtoP", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (7 * yinc)));
 
-                value = 10 * Math.Log10((MinPowerCumBlock.gain_ratio * thisMaxGainSummBlock.Zload) / Zsource);
+                value = 10 * Math.Log10((MinGainCumBlock.gain_ratio * thisMaxGainSummBlock.Zload) / Zsource);
                 offScreenDC.DrawString(FPConv.Eng(value, -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, offsetY + (8 * yinc)));
 
-                value = 10 * Math.Log10(MinGainCumBlock.gain_ratio);
+                value = 10 * Math.Log10(MinGainSummBlock.gain_ratio);
                 offScreenDC.DrawString(FPConv.Eng(value, -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth - GainStartingX - BlockWidth, ValuesoffsetY + (4 * yinc)));
 
-                offScreenDC.DrawString(FPConv.Eng(MinPowerCumBlock.Compression, -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth - GainStartingX - BlockWidth, ValuesoffsetY + (5 * yinc)));
+                offScreenDC.DrawString(FPConv.Eng(MinGainCumBlock.Compression, -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth - GainStartingX - BlockWidth, ValuesoffsetY + (5 * yinc)));
 
-                offScreenDC.DrawString(FPConv.Eng(10 * Math.Log10(thisMaxGainSummBlock.gain_ratio / MinGainCumBlock.gain_ratio), -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth - GainStartingX - BlockWidth, ValuesoffsetY + (7 * yinc)));
+                offScreenDC.DrawString(FPConv.Eng(10 * Math.Log10(thisMaxGainSummBlock.gain_ratio / MinGainSummBlock.gain_ratio), -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth - GainStartingX - BlockWidth, ValuesoffsetY + (7 * yinc)));
                 
                 if (stage == MaxGainLevelsSummary.Count)    // Show the last total dB gain for the modules
-                    offScreenDC.DrawString(FPConv.Eng(10 * Math.Log10(thisMaxGainCumBlock.gain_ratio / MinPowerCumBlock.gain_ratio), -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, ValuesoffsetY + (7 * yinc)));
+                    offScreenDC.DrawString(FPConv.Eng(10 * Math.Log10(thisMaxGainCumBlock.gain_ratio / MinGainCumBlock.gain_ratio), -2) + "dB", font, Brushes.Black, new Point(x + BlockWidth + ValueStartingX - BlockWidth, ValuesoffsetY + (7 * yinc)));
             }
             font.Dispose();
             pen.Dispose();
